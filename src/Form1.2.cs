@@ -7,39 +7,6 @@ namespace PCconfig_MD748
 {
     public partial class Form1 : Form
     {
-        #region Memberfields
-
-        private float Scale_DPI_FactorX;
-        private float Scale_DPI_FactorY;
-
-        private Design _Design;
-
-        private Protocol _Protocol;
-
-        private Form2 InstellingForm;
-        private Form5 Analoog;
-        private Form3 Communicatie;
-        private Form4 DatumTijd;
-        private Form6 DetectorTest;
-        private Form7 InUitDienst;
-        private Form9 Versie;
-        private Form10 License;
-        private Form11 Logboek;
-        private Form12 TaalCentrale;
-        private Form13 Periferie;
-        private Form15 DetectorTest2;
-
-
-        public BackgroundWorker BWProcess;
-
-        private System.Windows.Forms.Timer CommunicatieTimer;
-        private bool defThread;
-        private bool logboekKlik;
-        private bool taalCentraleKlik;
-        private bool ackCommunicatie;
-        private string processTekst;
-
-        #endregion
 
         #region Public Voids
 

@@ -21,43 +21,6 @@ namespace PCconfig_MD748
 {
     public partial class Form1 : Form
     {
-        private Design _Design;
-        private Protocol _Protocol;
-
-        //  Backgroundworker
-        public BackgroundWorker BWProcess;
-
-        /// <summary>
-        /// Cleared on every abort and at each end of a config transfer in the handlers below.
-        /// </summary>
-        bool ConfigZendKlik;
-        bool KlikZendCleanInstall;
-        /// <summary>
-        /// Number of the last dossier packet sent, from 1 to 46.
-        /// </summary>
-        int DossierCountPakket = 0;
-        bool ConfigReceived;
-        /// <summary>
-        /// Index of the last relay card sent, from 0 to RelaisKaart.Count - 1.
-        /// </summary>
-        int relaiskaartCount;
-        /// <summary>
-        /// Set once by the first received configuration.
-        /// </summary>
-        bool configuratieAnwezig = false;
-
-        /// <summary>
-        /// Set just before each config send started from the calibration handler and never cleared
-        /// here.
-        /// </summary>
-        bool ZendConfigIsPressed = false;
-
-        string processTekst;
-        string CurrentFile = "";
-        /// <summary>
-        /// Number of the last config packet sent. It wraps back to 1 after packet 7.
-        /// </summary>
-        int CountPakketsConfig;
 
         #region EventhandlerVanProtocol
 
@@ -82,7 +45,7 @@ namespace PCconfig_MD748
             string tempCentraleVersie;
             switch (e.parseType)
             {
-                case Protocol.ConfigParseType.CONFIG_PARSE_TPYE__ALL:
+                case ConfigParseType.CONFIG_PARSE_TPYE__ALL:
                     // The received MD748 replaces the whole held object. Every later version
                     // switch, including the ACK below, uses the version held before this packet,
                     // not one carried in e.MD748.
@@ -110,7 +73,7 @@ namespace PCconfig_MD748
 
                     this._Protocol.AntwoordCounter = 0;
                     break;
-                case Protocol.ConfigParseType.CONFIG_PARSE_TPYE__CALIBRATION:
+                case ConfigParseType.CONFIG_PARSE_TPYE__CALIBRATION:
                     // Reset before the dialogs below, which block this handler until the user
                     // answers.
                     this._Protocol.verzonden = false;

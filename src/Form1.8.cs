@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using PCconfig_MD748.MyClasses;
 using System;
 using System.ComponentModel;
 using System.Drawing.Printing;

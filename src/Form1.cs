@@ -102,6 +102,9 @@ namespace PCconfig_MD748
         bool DisposedBWgoed;
         bool CommunicatieTest;
         bool defThread;
+        /// <summary>
+        /// Cleared on every abort and at each end of a config transfer in the handlers below.
+        /// </summary>
         bool ConfigZendKlik;
         bool ConfigOntvangenKlik;
         bool logboekKlik;
@@ -112,17 +115,30 @@ namespace PCconfig_MD748
         int checkPrint;
         public bool ZendOntvang;
         int relCount;
+        /// <summary>
+        /// Number of the last dossier packet sent, from 1 to 46.
+        /// </summary>
         int DossierCountPakket;
         int DossierGetPakketCount;
         bool ConfigReceived;
         bool ackCommunicatie;
+        /// <summary>
+        /// Index of the last relay card sent, from 0 to RelaisKaart.Count - 1.
+        /// </summary>
         int relaiskaartCount;
+        /// <summary>
+        /// Set once by the first received configuration.
+        /// </summary>
         bool configuratieAnwezig;
         bool numlock;
         bool scrol;
         int countCommunicatie;
         int Rest;
         int Decimaal;
+        /// <summary>
+        /// Set just before each config send started from the calibration handler and never cleared
+        /// here.
+        /// </summary>
         bool ZendConfigIsPressed;
         bool badversionaftercheck;
 
@@ -143,6 +159,9 @@ namespace PCconfig_MD748
         int PageNumber = 1;
         string toolstipname = "";
         string VersieCentrale = "";
+        /// <summary>
+        /// Number of the last config packet sent. It wraps back to 1 after packet 7.
+        /// </summary>
         int CountPakketsConfig = 1;
         #endregion
 

@@ -1628,7 +1628,7 @@ namespace PCconfig_MD748
                 ce.parseType = parseType;
             // The handler runs synchronously on the calling thread. With no subscriber the parsed
             // configuration is discarded.
-            if (this.SerialPort_Configuration != null)
+            if (SerialPort_Configuration != null)
             {
                 SerialPort_Configuration(this, ce);
             }

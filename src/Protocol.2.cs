@@ -73,7 +73,17 @@ namespace PCconfig_MD748
             COMpoort = serialport;
             // Raises DataReceived as soon as a single byte is waiting, so frames are not held back
             // until a larger batch arrives.
-            COMpoort.ReceivedBytesThreshold = 1;
+            try
+            {
+                COMpoort.ReceivedBytesThreshold = 1;
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no ReceivedBytesThreshold and never raises DataReceived: the poll timer
+                // feeds the waiting bytes into the same frame path instead.
+                _SerialPortPoll.Tick += new EventHandler(_SerialPortPoll_Tick);
+                _SerialPortPoll.Start();
+            }
             COMpoort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.COMpoort_DataReceived);
             try
             {
@@ -104,8 +114,22 @@ namespace PCconfig_MD748
             standaarInstellingen(0);
         }
 
+        /// <summary>
+        /// The timer stops while a batch is handled, so a message box shown by a handler does not
+        /// let a second tick read into the same buffer.
+        /// </summary>
         private void _SerialPortPoll_Tick(object sender, EventArgs e)
         {
+            if (!COMpoort.IsOpen || COMpoort.BytesToRead == 0) return;
+            _SerialPortPoll.Stop();
+            try
+            {
+                COMpoort_DataReceived(COMpoort, null);
+            }
+            finally
+            {
+                _SerialPortPoll.Start();
+            }
         }
         /// <summary>
         /// Scans the first lenght bytes for frames that start with 0xE0 and end with 0xE1. Bytes

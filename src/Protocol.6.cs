@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using PCconfig;
 using System.Windows.Forms;
 namespace PCconfig_MD748
 {

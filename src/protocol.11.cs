@@ -1,4 +1,3 @@
-using PCconfig_MD748.MD748;
 using System;
 using System.Collections.Generic;
 using System.Linq;

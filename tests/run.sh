@@ -1,0 +1,22 @@
+#!/bin/bash
+# Builds the program and its tests, runs them with the xunit console runner under Mono inside
+# xvfb-run, and ends with the line "N passed, N failed".
+cd "$(dirname "$0")/.."
+set -o pipefail
+dotnet build tests/PCconfig_MD748.Tests.csproj -nologo -v q || exit 1
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# The panel stand-in's shim lets Mono open a pseudo-terminal as a serial port.
+bash stubs/panel/build.sh >/dev/null 2>&1 && export LD_PRELOAD=$PWD/stubs/panel/bin/ptyshim.so
+export MONO_IOMAP=all
+LOG=$(mktemp)
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Debug/net48/PCconfig_MD748.Tests.dll -noshadow 2>&1 | tee "$LOG"
+STATUS=$?
+LINE=$(grep -E "Total: [0-9]+" "$LOG" | tail -1)
+TOTAL=$(echo "$LINE" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+ERRORS=$(echo "$LINE" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+FAILED=$(echo "$LINE" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+SKIPPED=$(echo "$LINE" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+rm -f "$LOG"
+if [ -z "$LINE" ]; then echo "0 passed, 1 failed"; exit 1; fi
+echo "$((TOTAL - FAILED - ERRORS - SKIPPED)) passed, $((FAILED + ERRORS)) failed"
+exit $STATUS
