@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PCconfig_MD748
@@ -38,24 +40,113 @@ namespace PCconfig_MD748
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Builds the four tabs and the Ok/Annuleren buttons. Texts come from the language switch
+        /// on Load; the rows of the Sturingen tab are built per output group by
+        /// cmbSelRelais_SelectedIndexChanged. Every text box is as long as its dossier buffer.
+        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnOk = new System.Windows.Forms.Button();
-            this.btnAnulleren = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.btnOk.Name = "btnOk";
-            this.btnOk.Text = "Ok";
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
-            this.btnAnulleren.Name = "btnAnulleren";
-            this.btnAnulleren.Text = "Annuleren";
-            this.btnAnulleren.Click += new System.EventHandler(this.btnAnulleren_Click);
-            this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.btnAnulleren);
+            this.tabControl1 = Maak<TabControl>(this, "tabControl1", 8, 8, 624, 466);
+            for (int i = 0; i < 4; i++) this.tabControl1.TabPages.Add(new TabPage());
+            this.tabControl1.SelectedIndexChanged += H("tabControl1_SelectedIndexChanged");
+
+            // Personalia: the customer left and the installer right, eleven fields each.
+            this.groupBox1 = Maak<GroupBox>(this.tabControl1.TabPages[0], "groupBox1", 6, 6, 298, 340);
+            this.groupBox2 = Maak<GroupBox>(this.tabControl1.TabPages[0], "groupBox2", 310, 6, 298, 340);
+            string[] klant = { "label1", "txtPlaatsKlant", "label2", "txtPoscodeKlant", "label3", "txtAdresKlant", "label4", "txtBusKlant", "label5", "txtTelKlant", "label6", "txtFaxKlant", "label7", "txtEmailKlant", "label8", "txtContactpersoon1Klant" };
+            string[] installateur = { "label24", "txtPlaatsInstallateur", "label23", "txtPostcodeInstalateur", "label22", "txtAdresInstalateur", "label21", "txtBusInstalateur", "label20", "txtTelefoonInstallateur", "label19", "txtFaxInstalateur", "label18", "txtEmailInstallateur", "label17", "txtContactpersoon1Installateur" };
+            int[] lengte = { 50, 10, 50, 10, 20, 20, 50, 50 };
+            for (int r = 0; r < 8; r++)
+            {
+                Maak<Label>(this.groupBox1, klant[2 * r], 8, 25 + 28 * r, 120, 20);
+                Tekstvak(this.groupBox1, klant[2 * r + 1], lengte[r], 128, 22 + 28 * r, 160);
+                Maak<Label>(this.groupBox2, installateur[2 * r], 8, 25 + 28 * r, 120, 20);
+                Tekstvak(this.groupBox2, installateur[2 * r + 1], lengte[r], 128, 22 + 28 * r, 160);
+            }
+            for (int r = 2; r <= 4; r++)
+            {
+                Tekstvak(this.groupBox1, "txtContactpersoon" + r + "Klant", 50, 128, 22 + 28 * (r + 6), 160);
+                Tekstvak(this.groupBox2, "txtContactpersoon" + r + "Installateur", 50, 128, 22 + 28 * (r + 6), 160);
+            }
+
+            // Installatie: commissioning by whom and when, production number, consumption and
+            // batteries.
+            this.groupBox3 = Maak<GroupBox>(this.tabControl1.TabPages[1], "groupBox3", 6, 6, 602, 240);
+            string[] installatie = { "label25", "txtTechnicus", "label26", "txtProductieNr", "label27", null, "label28", "txtAmpereRust", "label29", "txtAmpereAlarm", "label32", "txtBatterijen" };
+            int[] lengteInstallatie = { 50, 15, 0, 5, 5, 5 };
+            for (int r = 0; r < 6; r++)
+            {
+                int x = r == 3 || r == 4 ? 24 : 8;
+                Maak<Label>(this.groupBox3, installatie[2 * r], x, 25 + 28 * r, 150 - x, 20);
+                if (installatie[2 * r + 1] != null)
+                    Tekstvak(this.groupBox3, installatie[2 * r + 1], lengteInstallatie[r], 160, 22 + 28 * r, r == 0 ? 230 : 120);
+            }
+            this.dtIndienststellingDateTime = Maak<DateTimePicker>(this.groupBox3, "dtIndienststellingDateTime", 400, 22, 190, 20);
+            this.dtIndienststellingDateTime.ValueChanged += H("dtIndienststellingDateTime_ValueChanged");
+            Maak<Label>(this.groupBox3, "label13", 8, 200, 150, 20);
+            Maak<Label>(this.groupBox3, "label12", 300, 200, 150, 20);
+
+            // Sturingen: the choice of output group; its rows come below.
+            Maak<Label>(this.tabControl1.TabPages[2], "label34", 8, 12, 140, 20);
+            this.cmbSelRelais = Maak<ComboBox>(this.tabControl1.TabPages[2], "cmbSelRelais", 150, 8, 180, 21);
+            this.cmbSelRelais.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbSelRelais.SelectedIndexChanged += H("cmbSelRelais_SelectedIndexChanged");
+            Maak<Button>(this.tabControl1.TabPages[2], "btnVorige", 340, 7, 80, 23).Click += H("btnVorige_Click");
+            Maak<Button>(this.tabControl1.TabPages[2], "btnVolgende", 426, 7, 80, 23).Click += H("btnVolgende_Click");
+
+            // Notitie
+            this.groupBox4 = Maak<GroupBox>(this.tabControl1.TabPages[3], "groupBox4", 6, 6, 602, 420);
+            Tekstvak(this.groupBox4, "txtNotitie", 1000, 10, 20, 582);
+            this.txtNotitie.Multiline = true;
+            this.txtNotitie.ScrollBars = ScrollBars.Vertical;
+            this.txtNotitie.Height = (int)(390 * scaleY);
+
+            Maak<Button>(this, "btnOk", 476, 482, 75, 25).Click += H("btnOk_Click");
+            Maak<Button>(this, "btnAnulleren", 557, 482, 75, 25).Click += H("btnAnulleren_Click");
+            this.ClientSize = new Size((int)(640 * scaleX), (int)(515 * scaleY));
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
             this.Name = "Form14";
             this.Text = "Dossier";
-            this.Load += new System.EventHandler(this.Form14_Load);
+            this.Load += H("Form14_Load");
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Creates the control of field naam, places it at the layout position scaled by the
+        /// factors Form1 passes, and adds it to parent.
+        /// </summary>
+        T Maak<T>(Control parent, string naam, int x, int y, int breedte, int hoogte) where T : Control, new()
+        {
+            T c = new T();
+            c.Name = naam;
+            c.Bounds = new Rectangle((int)(x * scaleX), (int)(y * scaleY), (int)(breedte * scaleX), (int)(hoogte * scaleY));
+            GetType().GetField(naam, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, c);
+            parent.Controls.Add(c);
+            return c;
+        }
+
+        /// <summary>
+        /// A text box of lengte characters, the size of its buffer, so that the Array.Copy in its
+        /// handler stays inside the buffer; naam_TextChanged writes it to the dossier.
+        /// </summary>
+        TextBox Tekstvak(Control parent, string naam, int lengte, int x, int y, int breedte)
+        {
+            TextBox t = Maak<TextBox>(parent, naam, x, y, breedte, 20);
+            t.MaxLength = lengte;
+            t.TextChanged += H(naam + "_TextChanged");
+            return t;
+        }
+
+        /// <summary>
+        /// The handler method of this form with that name.
+        /// </summary>
+        EventHandler H(string methode)
+        {
+            return (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), this, methode);
         }
 
         private System.ComponentModel.IContainer components = null;
