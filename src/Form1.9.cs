@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -194,6 +196,33 @@ namespace PCconfig_MD748
         private void makeInfoPage()
         {
             richTextBox1.Clear();
+        }
+    }
+}
+
+namespace PCconfig_MD748
+{
+    /// <summary>
+    /// Form1 replaces its worker from the worker's Disposed event. Mono's BackgroundWorker.Dispose
+    /// raises no Disposed event, so this worker raises it there itself, once.
+    /// </summary>
+    public class Werker : BackgroundWorker
+    {
+        bool gemeld;
+
+        public Werker()
+        {
+            Disposed += delegate { gemeld = true; };
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && !gemeld)
+            {
+                object sleutel = typeof(Component).GetField("EventDisposed", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                ((EventHandler)Events[sleutel])(this, EventArgs.Empty);
+            }
         }
     }
 }

@@ -246,7 +246,7 @@ namespace PCconfig_MD748
                 MessageBox.Show(_Design.txtLicense + PcConfig.License.GetCode(), _Design.txtOpmerking, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this._Design.NoLicense();
             }
-            BWProcess = new BackgroundWorker();
+            BWProcess = new Werker();
             BWProcess.DoWork += new DoWorkEventHandler(BWProcess_DoWork);
             BWProcess.WorkerSupportsCancellation = true;
             // Each Dispose of the worker is followed by a replacement from BWProcess_Disposed, so
@@ -655,7 +655,7 @@ namespace PCconfig_MD748
         /// </summary>
         void BWProcess_Disposed(object sender, EventArgs e)
         {
-            this.BWProcess = new BackgroundWorker();
+            this.BWProcess = new Werker();
             this.BWProcess.DoWork += new DoWorkEventHandler(BWProcess_DoWork);
             BWProcess.WorkerSupportsCancellation = true;
             this.BWProcess.Disposed += new EventHandler(BWProcess_Disposed); 

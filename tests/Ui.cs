@@ -35,7 +35,7 @@ namespace PCconfig_MD748.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                if (f.GetType().Name != "MessageBoxForm" || !f.Visible || !f.IsHandleCreated) continue;
                 Berichten.Add((string)Get(f, "msgbox_text"));
                 MessageBoxButtons knoppen = (MessageBoxButtons)Get(f, "msgbox_buttons");
                 DialogResult antwoord = Antwoorden.Count > 0 ? Antwoorden.Dequeue()
@@ -135,10 +135,21 @@ namespace PCconfig_MD748.Tests
         public void Dispose()
         {
             beantwoorder.Stop();
+            // Form1's timers are not components of the form: they would go on ticking on the
+            // disposed window.
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 Protocol p = null;
                 try { p = Get(f, "_Protocol") as Protocol; } catch (MissingFieldException) { }
+                foreach (object o in new object[] { f, p })
+                {
+                    if (o == null) continue;
+                    foreach (FieldInfo t in o.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                    {
+                        System.Windows.Forms.Timer timer = t.GetValue(o) as System.Windows.Forms.Timer;
+                        if (timer != null) timer.Stop();
+                    }
+                }
                 if (p != null && p.COMpoort != null) p.COMpoort.Close();
                 f.Dispose();
             }

@@ -13,7 +13,7 @@ LOG=$(mktemp)
 # A home of its own keeps the registry (~/.mono/registry) and the personal folder of the tests
 # apart from the user's.
 mkdir -p tests/bin/home
-HOME=$PWD/tests/bin/home xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Debug/net48/PCconfig_MD748.Tests.dll -noshadow 2>&1 | tee "$LOG"
+HOME=$PWD/tests/bin/home xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Debug/net48/PCconfig_MD748.Tests.dll -noshadow "$@" 2>&1 | tee "$LOG"
 STATUS=$?
 LINE=$(grep -aE "Total: [0-9]+" "$LOG" | tail -1)
 TOTAL=$(echo "$LINE" | sed -E 's/.*Total: ([0-9]+).*/\1/')
