@@ -475,7 +475,7 @@ namespace PCconfig_MD748
 
         private void DetectorTest2_Disposed(object sender, EventArgs e)
         {
-            if (!DetectorTest.Visible && !DetectorTest.Visible)
+            if (!Analoog.Visible && !DetectorTest.Visible && !InUitDienst.Visible)
             {
                 CommunicatieTimer.Start();
             }
