@@ -123,7 +123,7 @@ namespace PCconfig_MD748
             // lblKopStatus
             // 
             this.lblKopStatus.AutoSize = true;
-            this.lblKopStatus.Location = new System.Drawing.Point(190, 20);
+            this.lblKopStatus.Location = new System.Drawing.Point(150, 20);
             this.lblKopStatus.Name = "lblKopStatus";
             this.lblKopStatus.Size = new System.Drawing.Size(10, 13);
             this.lblKopStatus.TabIndex = 1;
@@ -132,7 +132,7 @@ namespace PCconfig_MD748
             // lblKopLFL
             // 
             this.lblKopLFL.AutoSize = true;
-            this.lblKopLFL.Location = new System.Drawing.Point(250, 20);
+            this.lblKopLFL.Location = new System.Drawing.Point(210, 20);
             this.lblKopLFL.Name = "lblKopLFL";
             this.lblKopLFL.Size = new System.Drawing.Size(10, 13);
             this.lblKopLFL.TabIndex = 2;
@@ -159,7 +159,7 @@ namespace PCconfig_MD748
             // lblStatus1
             // 
             this.lblStatus1.AutoSize = true;
-            this.lblStatus1.Location = new System.Drawing.Point(190, 42);
+            this.lblStatus1.Location = new System.Drawing.Point(150, 42);
             this.lblStatus1.Name = "lblStatus1";
             this.lblStatus1.Size = new System.Drawing.Size(10, 13);
             this.lblStatus1.TabIndex = 5;
@@ -168,7 +168,7 @@ namespace PCconfig_MD748
             // lblLFL1
             // 
             this.lblLFL1.AutoSize = true;
-            this.lblLFL1.Location = new System.Drawing.Point(250, 42);
+            this.lblLFL1.Location = new System.Drawing.Point(210, 42);
             this.lblLFL1.Name = "lblLFL1";
             this.lblLFL1.Size = new System.Drawing.Size(10, 13);
             this.lblLFL1.TabIndex = 6;
@@ -195,7 +195,7 @@ namespace PCconfig_MD748
             // lblStatus2
             // 
             this.lblStatus2.AutoSize = true;
-            this.lblStatus2.Location = new System.Drawing.Point(190, 69);
+            this.lblStatus2.Location = new System.Drawing.Point(150, 69);
             this.lblStatus2.Name = "lblStatus2";
             this.lblStatus2.Size = new System.Drawing.Size(10, 13);
             this.lblStatus2.TabIndex = 9;
@@ -204,7 +204,7 @@ namespace PCconfig_MD748
             // lblLFL2
             // 
             this.lblLFL2.AutoSize = true;
-            this.lblLFL2.Location = new System.Drawing.Point(250, 69);
+            this.lblLFL2.Location = new System.Drawing.Point(210, 69);
             this.lblLFL2.Name = "lblLFL2";
             this.lblLFL2.Size = new System.Drawing.Size(10, 13);
             this.lblLFL2.TabIndex = 10;
@@ -231,7 +231,7 @@ namespace PCconfig_MD748
             // lblStatus3
             // 
             this.lblStatus3.AutoSize = true;
-            this.lblStatus3.Location = new System.Drawing.Point(190, 96);
+            this.lblStatus3.Location = new System.Drawing.Point(150, 96);
             this.lblStatus3.Name = "lblStatus3";
             this.lblStatus3.Size = new System.Drawing.Size(10, 13);
             this.lblStatus3.TabIndex = 13;
@@ -240,7 +240,7 @@ namespace PCconfig_MD748
             // lblLFL3
             // 
             this.lblLFL3.AutoSize = true;
-            this.lblLFL3.Location = new System.Drawing.Point(250, 96);
+            this.lblLFL3.Location = new System.Drawing.Point(210, 96);
             this.lblLFL3.Name = "lblLFL3";
             this.lblLFL3.Size = new System.Drawing.Size(10, 13);
             this.lblLFL3.TabIndex = 14;
@@ -267,7 +267,7 @@ namespace PCconfig_MD748
             // lblStatus4
             // 
             this.lblStatus4.AutoSize = true;
-            this.lblStatus4.Location = new System.Drawing.Point(190, 123);
+            this.lblStatus4.Location = new System.Drawing.Point(150, 123);
             this.lblStatus4.Name = "lblStatus4";
             this.lblStatus4.Size = new System.Drawing.Size(10, 13);
             this.lblStatus4.TabIndex = 17;
@@ -276,7 +276,7 @@ namespace PCconfig_MD748
             // lblLFL4
             // 
             this.lblLFL4.AutoSize = true;
-            this.lblLFL4.Location = new System.Drawing.Point(250, 123);
+            this.lblLFL4.Location = new System.Drawing.Point(210, 123);
             this.lblLFL4.Name = "lblLFL4";
             this.lblLFL4.Size = new System.Drawing.Size(10, 13);
             this.lblLFL4.TabIndex = 18;
@@ -303,7 +303,7 @@ namespace PCconfig_MD748
             // lblStatus5
             // 
             this.lblStatus5.AutoSize = true;
-            this.lblStatus5.Location = new System.Drawing.Point(190, 150);
+            this.lblStatus5.Location = new System.Drawing.Point(150, 150);
             this.lblStatus5.Name = "lblStatus5";
             this.lblStatus5.Size = new System.Drawing.Size(10, 13);
             this.lblStatus5.TabIndex = 21;
@@ -312,7 +312,7 @@ namespace PCconfig_MD748
             // lblLFL5
             // 
             this.lblLFL5.AutoSize = true;
-            this.lblLFL5.Location = new System.Drawing.Point(250, 150);
+            this.lblLFL5.Location = new System.Drawing.Point(210, 150);
             this.lblLFL5.Name = "lblLFL5";
             this.lblLFL5.Size = new System.Drawing.Size(10, 13);
             this.lblLFL5.TabIndex = 22;
@@ -339,7 +339,7 @@ namespace PCconfig_MD748
             // lblStatus6
             // 
             this.lblStatus6.AutoSize = true;
-            this.lblStatus6.Location = new System.Drawing.Point(190, 177);
+            this.lblStatus6.Location = new System.Drawing.Point(150, 177);
             this.lblStatus6.Name = "lblStatus6";
             this.lblStatus6.Size = new System.Drawing.Size(10, 13);
             this.lblStatus6.TabIndex = 25;
@@ -348,7 +348,7 @@ namespace PCconfig_MD748
             // lblLFL6
             // 
             this.lblLFL6.AutoSize = true;
-            this.lblLFL6.Location = new System.Drawing.Point(250, 177);
+            this.lblLFL6.Location = new System.Drawing.Point(210, 177);
             this.lblLFL6.Name = "lblLFL6";
             this.lblLFL6.Size = new System.Drawing.Size(10, 13);
             this.lblLFL6.TabIndex = 26;
@@ -375,7 +375,7 @@ namespace PCconfig_MD748
             // lblStatus7
             // 
             this.lblStatus7.AutoSize = true;
-            this.lblStatus7.Location = new System.Drawing.Point(190, 204);
+            this.lblStatus7.Location = new System.Drawing.Point(150, 204);
             this.lblStatus7.Name = "lblStatus7";
             this.lblStatus7.Size = new System.Drawing.Size(10, 13);
             this.lblStatus7.TabIndex = 29;
@@ -384,7 +384,7 @@ namespace PCconfig_MD748
             // lblLFL7
             // 
             this.lblLFL7.AutoSize = true;
-            this.lblLFL7.Location = new System.Drawing.Point(250, 204);
+            this.lblLFL7.Location = new System.Drawing.Point(210, 204);
             this.lblLFL7.Name = "lblLFL7";
             this.lblLFL7.Size = new System.Drawing.Size(10, 13);
             this.lblLFL7.TabIndex = 30;
@@ -411,7 +411,7 @@ namespace PCconfig_MD748
             // lblStatus8
             // 
             this.lblStatus8.AutoSize = true;
-            this.lblStatus8.Location = new System.Drawing.Point(190, 231);
+            this.lblStatus8.Location = new System.Drawing.Point(150, 231);
             this.lblStatus8.Name = "lblStatus8";
             this.lblStatus8.Size = new System.Drawing.Size(10, 13);
             this.lblStatus8.TabIndex = 33;
@@ -420,7 +420,7 @@ namespace PCconfig_MD748
             // lblLFL8
             // 
             this.lblLFL8.AutoSize = true;
-            this.lblLFL8.Location = new System.Drawing.Point(250, 231);
+            this.lblLFL8.Location = new System.Drawing.Point(210, 231);
             this.lblLFL8.Name = "lblLFL8";
             this.lblLFL8.Size = new System.Drawing.Size(10, 13);
             this.lblLFL8.TabIndex = 34;

@@ -78,11 +78,13 @@ namespace PCconfig_MD748
                 for (x = 0; x < 8; x++)
                 {
                     temp = gbAnaloog.Controls.Find("lblWaarde" + (x + 1).ToString(), false);
-                    if (temp.Length == 1) temp[0].Text = Waarde(nieuw.AnalogeWaarden[x].Value, nieuw.LFLppm[x], nieuw.komma1Digit[x], nieuw.notation[x]);
+                    if (temp.Length == 1) temp[0].Text = nieuw.AnalogeWaarden[x].Value.ToString();
                     temp = gbAnaloog.Controls.Find("lblStatus" + (x + 1).ToString(), false);
                     if (temp.Length == 1) temp[0].Text = nieuw.AnalogeWaarden[x].Status.ToString();
+                    // LFL takes the decimal digit and the notation, as maxValue does in the
+                    // detector test: both are read the same way.
                     temp = gbAnaloog.Controls.Find("lblLFL" + (x + 1).ToString(), false);
-                    if (temp.Length == 1) temp[0].Text = nieuw.AnalogeWaarden[x].LFL.ToString();
+                    if (temp.Length == 1) temp[0].Text = Waarde(nieuw.AnalogeWaarden[x].LFL, nieuw.LFLppm[x], nieuw.komma1Digit[x], nieuw.notation[x]);
                 }
             }
             protocol.ZendGetAnaloogValues();

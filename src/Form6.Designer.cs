@@ -88,7 +88,7 @@ namespace PCconfig_MD748
             this.gbDetectorTest.Controls.Add(this.lblStatus8);
             this.gbDetectorTest.Location = new System.Drawing.Point(12, 12);
             this.gbDetectorTest.Name = "gbDetectorTest";
-            this.gbDetectorTest.Size = new System.Drawing.Size(250, 268);
+            this.gbDetectorTest.Size = new System.Drawing.Size(240, 268);
             this.gbDetectorTest.TabIndex = 0;
             this.gbDetectorTest.TabStop = false;
             this.gbDetectorTest.Text = "Detectortest";
@@ -105,7 +105,7 @@ namespace PCconfig_MD748
             // lblKopStatus
             // 
             this.lblKopStatus.AutoSize = true;
-            this.lblKopStatus.Location = new System.Drawing.Point(190, 20);
+            this.lblKopStatus.Location = new System.Drawing.Point(180, 20);
             this.lblKopStatus.Name = "lblKopStatus";
             this.lblKopStatus.Size = new System.Drawing.Size(10, 13);
             this.lblKopStatus.TabIndex = 1;
@@ -132,7 +132,7 @@ namespace PCconfig_MD748
             // lblStatus1
             // 
             this.lblStatus1.AutoSize = true;
-            this.lblStatus1.Location = new System.Drawing.Point(190, 42);
+            this.lblStatus1.Location = new System.Drawing.Point(180, 42);
             this.lblStatus1.Name = "lblStatus1";
             this.lblStatus1.Size = new System.Drawing.Size(10, 13);
             this.lblStatus1.TabIndex = 4;
@@ -159,7 +159,7 @@ namespace PCconfig_MD748
             // lblStatus2
             // 
             this.lblStatus2.AutoSize = true;
-            this.lblStatus2.Location = new System.Drawing.Point(190, 69);
+            this.lblStatus2.Location = new System.Drawing.Point(180, 69);
             this.lblStatus2.Name = "lblStatus2";
             this.lblStatus2.Size = new System.Drawing.Size(10, 13);
             this.lblStatus2.TabIndex = 7;
@@ -186,7 +186,7 @@ namespace PCconfig_MD748
             // lblStatus3
             // 
             this.lblStatus3.AutoSize = true;
-            this.lblStatus3.Location = new System.Drawing.Point(190, 96);
+            this.lblStatus3.Location = new System.Drawing.Point(180, 96);
             this.lblStatus3.Name = "lblStatus3";
             this.lblStatus3.Size = new System.Drawing.Size(10, 13);
             this.lblStatus3.TabIndex = 10;
@@ -213,7 +213,7 @@ namespace PCconfig_MD748
             // lblStatus4
             // 
             this.lblStatus4.AutoSize = true;
-            this.lblStatus4.Location = new System.Drawing.Point(190, 123);
+            this.lblStatus4.Location = new System.Drawing.Point(180, 123);
             this.lblStatus4.Name = "lblStatus4";
             this.lblStatus4.Size = new System.Drawing.Size(10, 13);
             this.lblStatus4.TabIndex = 13;
@@ -240,7 +240,7 @@ namespace PCconfig_MD748
             // lblStatus5
             // 
             this.lblStatus5.AutoSize = true;
-            this.lblStatus5.Location = new System.Drawing.Point(190, 150);
+            this.lblStatus5.Location = new System.Drawing.Point(180, 150);
             this.lblStatus5.Name = "lblStatus5";
             this.lblStatus5.Size = new System.Drawing.Size(10, 13);
             this.lblStatus5.TabIndex = 16;
@@ -267,7 +267,7 @@ namespace PCconfig_MD748
             // lblStatus6
             // 
             this.lblStatus6.AutoSize = true;
-            this.lblStatus6.Location = new System.Drawing.Point(190, 177);
+            this.lblStatus6.Location = new System.Drawing.Point(180, 177);
             this.lblStatus6.Name = "lblStatus6";
             this.lblStatus6.Size = new System.Drawing.Size(10, 13);
             this.lblStatus6.TabIndex = 19;
@@ -294,7 +294,7 @@ namespace PCconfig_MD748
             // lblStatus7
             // 
             this.lblStatus7.AutoSize = true;
-            this.lblStatus7.Location = new System.Drawing.Point(190, 204);
+            this.lblStatus7.Location = new System.Drawing.Point(180, 204);
             this.lblStatus7.Name = "lblStatus7";
             this.lblStatus7.Size = new System.Drawing.Size(10, 13);
             this.lblStatus7.TabIndex = 22;
@@ -321,7 +321,7 @@ namespace PCconfig_MD748
             // lblStatus8
             // 
             this.lblStatus8.AutoSize = true;
-            this.lblStatus8.Location = new System.Drawing.Point(190, 231);
+            this.lblStatus8.Location = new System.Drawing.Point(180, 231);
             this.lblStatus8.Name = "lblStatus8";
             this.lblStatus8.Size = new System.Drawing.Size(10, 13);
             this.lblStatus8.TabIndex = 25;
@@ -331,7 +331,7 @@ namespace PCconfig_MD748
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(274, 292);
+            this.ClientSize = new System.Drawing.Size(264, 292);
             this.Controls.Add(this.gbDetectorTest);
             this.MaximizeBox = false;
             this.Name = "Form6";

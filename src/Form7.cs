@@ -11,8 +11,8 @@ namespace PCconfig_MD748
         Control[] temp = null;
 
         /// <summary>
-        /// One byte per zone as the panel last reported it, 1 for in service and 0 for out of
-        /// service; a click sends it back with the clicked zone changed.
+        /// One byte per zone as the panel last reported it, non-zero for in service and 0 for out
+        /// of service; a click sends it back with the clicked zone changed.
         /// </summary>
         byte[] InUit = new byte[8];
 
@@ -97,9 +97,9 @@ namespace PCconfig_MD748
                 {
                     // Orange marks the side that matches the reported state, as in Form15.
                     temp = gbInUitDienst.Controls.Find("btnIn" + (x + 1).ToString(), false);
-                    if (temp.Length == 1) temp[0].BackColor = InUit[x] == 1 ? Color.Orange : Color.LightGray;
+                    if (temp.Length == 1) temp[0].BackColor = InUit[x] != 0 ? Color.Orange : Color.LightGray;
                     temp = gbInUitDienst.Controls.Find("btnUit" + (x + 1).ToString(), false);
-                    if (temp.Length == 1) temp[0].BackColor = InUit[x] == 1 ? Color.LightGray : Color.Orange;
+                    if (temp.Length == 1) temp[0].BackColor = InUit[x] != 0 ? Color.LightGray : Color.Orange;
                 }
                 gbInUitDienst.Enabled = true;
             }
