@@ -135,8 +135,12 @@ namespace PCconfig_MD748.Tests
         public void Dispose()
         {
             beantwoorder.Stop();
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            // Last shown first: closing a child window restarts Form1's poll. Timers that are not
+            // components keep ticking after Dispose, so they are stopped.
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
+                foreach (FieldInfo t in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(System.Windows.Forms.Timer)))
+                    ((System.Windows.Forms.Timer)t.GetValue(f)).Stop();
                 Protocol p = null;
                 try { p = Get(f, "_Protocol") as Protocol; } catch (MissingFieldException) { }
                 if (p != null && p.COMpoort != null) p.COMpoort.Close();
