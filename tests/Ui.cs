@@ -135,9 +135,9 @@ namespace PCconfig_MD748.Tests
         public void Dispose()
         {
             beantwoorder.Stop();
-            // Form1's timers are not components of the form: they would go on ticking on the
-            // disposed window.
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            // Last shown first: closing a child window restarts Form1's poll. Timers that are not
+            // components keep ticking after Dispose, so they are stopped.
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 Protocol p = null;
                 try { p = Get(f, "_Protocol") as Protocol; } catch (MissingFieldException) { }
