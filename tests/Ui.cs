@@ -35,7 +35,7 @@ namespace PCconfig_MD748.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                if (f.GetType().Name != "MessageBoxForm" || !f.Visible || !f.IsHandleCreated) continue;
                 Berichten.Add((string)Get(f, "msgbox_text"));
                 MessageBoxButtons knoppen = (MessageBoxButtons)Get(f, "msgbox_buttons");
                 DialogResult antwoord = Antwoorden.Count > 0 ? Antwoorden.Dequeue()
@@ -135,10 +135,21 @@ namespace PCconfig_MD748.Tests
         public void Dispose()
         {
             beantwoorder.Stop();
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            // Last shown first: closing a child window restarts Form1's poll. Timers that are not
+            // components keep ticking after Dispose, so they are stopped.
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 Protocol p = null;
                 try { p = Get(f, "_Protocol") as Protocol; } catch (MissingFieldException) { }
+                foreach (object o in new object[] { f, p })
+                {
+                    if (o == null) continue;
+                    foreach (FieldInfo t in o.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                    {
+                        System.Windows.Forms.Timer timer = t.GetValue(o) as System.Windows.Forms.Timer;
+                        if (timer != null) timer.Stop();
+                    }
+                }
                 if (p != null && p.COMpoort != null) p.COMpoort.Close();
                 f.Dispose();
             }
