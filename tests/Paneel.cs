@@ -18,7 +18,8 @@ namespace PCconfig_MD748.Tests
         public readonly string Map;
         readonly string vorigeCom;
 
-        public Paneel()
+        /// <summary>Starts the stand-in; the given lines, if any, are its state file.</summary>
+        public Paneel(params string[] staat)
         {
             string bin = Path.Combine(Root, "tests/bin/paneel");
             if (!File.Exists(Path.Combine(bin, "panel.exe")))
@@ -26,6 +27,7 @@ namespace PCconfig_MD748.Tests
             Map = Path.Combine(bin, Process.GetCurrentProcess().Id + "-" + (++teller));
             if (Directory.Exists(Map)) Directory.Delete(Map, true);
             Directory.CreateDirectory(Map);
+            if (staat.Length > 0) File.WriteAllLines(Path.Combine(Map, "panel-state.txt"), staat);
             File.Copy(Path.Combine(bin, "panel.exe"), Path.Combine(Map, "panel.exe"));
             File.Copy(Path.Combine(Root, "tests/bin/ptyshim.so"), Path.Combine(Map, "ptyshim.so"));
             Run("sh", Root + "/stubs/panel/start-panel.sh " + Map, Map);
