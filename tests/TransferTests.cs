@@ -41,6 +41,15 @@ namespace PCconfig_MD748.Tests
             Assert.True(Ui.Pump(() => ui.Berichten.Contains("Data goed verzonden."), 30000));
         }
 
+        static byte[] Bytes(object o)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, o);
+                return stream.ToArray();
+            }
+        }
+
         [Fact]
         public void SendThenReceiveBringsBackWhatWasSent()
         {
@@ -62,6 +71,7 @@ namespace PCconfig_MD748.Tests
                 Assert.Equal(verzonden.Zone[2].Alarm2Drempel, ontvangen.Zone[2].Alarm2Drempel);
                 Assert.Equal(verzonden.Zone[0].Alarm2Stuuring.Relais7, ontvangen.Zone[0].Alarm2Stuuring.Relais7);
                 Assert.Equal((byte)'Q', ontvangen.Dossier.Klant.Plaats[0]);
+                Assert.Equal(Bytes(verzonden.Dossier), Bytes(ontvangen.Dossier));
                 Assert.True(Ui.Get<System.Windows.Forms.Timer>(form, "CommunicatieTimer").Enabled);
             }
         }
