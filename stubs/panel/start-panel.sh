@@ -15,7 +15,7 @@ SRC=$(cd "$(dirname "$0")" && pwd)
 rm -f "$DIR/ttyPANEL"
 socat pty,raw,echo=0,link="$DIR/ttyPANEL" \
   EXEC:"mono $DIR/panel.exe --state $DIR/panel-state.txt --readings $DIR/readings.txt" \
-  2>>"$DIR/panel.log" &
+  >/dev/null 2>>"$DIR/panel.log" &
 echo $! > "$DIR/socat.pid"
 i=0
 while [ ! -e "$DIR/ttyPANEL" ]; do
