@@ -542,6 +542,8 @@ namespace PCconfig_MD748
             TaalCentrale = new Form12(_Protocol);
             TaalCentrale.Disposed += new EventHandler(TaalCentrale_Disposed);
             taalCentraleKlik = false;
+            // Polling was stopped in _Design_Click_TaalCentrale.
+            CommunicatieTimer.Start();
 
         }
 

@@ -134,6 +134,9 @@ namespace PCconfig_MD748.Tests
                 Ui.Get<Button>(taal, "button1").PerformClick();
                 Assert.True(Ui.Pump(() => ui.Berichten.Contains("Taal verzonden")));
                 Assert.Contains("language 01", paneel.Staat);
+                // Closing the window resumes the panel poll.
+                taal.Close();
+                Assert.True(Ui.Pump(() => Ui.Get<System.Windows.Forms.Timer>(form, "CommunicatieTimer").Enabled));
             }
         }
 
