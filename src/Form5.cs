@@ -84,7 +84,7 @@ namespace PCconfig_MD748
                     // LFL takes the decimal digit and the notation, as maxValue does in the
                     // detector test: both are read the same way.
                     temp = gbAnaloog.Controls.Find("lblLFL" + (x + 1).ToString(), false);
-                    if (temp.Length == 1) temp[0].Text = Waarde(nieuw.AnalogeWaarden[x].LFL, nieuw.LFLppm[x], nieuw.komma1Digit[x], nieuw.notation[x]);
+                    if (temp.Length == 1) temp[0].Text = Waarde(protocol, nieuw.AnalogeWaarden[x].LFL, nieuw.LFLppm[x], nieuw.komma1Digit[x], nieuw.notation[x]);
                 }
             }
             protocol.ZendGetAnaloogValues();
@@ -93,9 +93,10 @@ namespace PCconfig_MD748
         /// <summary>
         /// The value with its unit as the panel version sends it, written as Form11 writes the
         /// values in the log: up to 1.05 the unit is LFL or PPM by lflPpm; from 1.06 a decimal
-        /// digit follows unless it is 255, "%" when lflPpm is 1 or 3, then the notation.
+        /// digit follows unless it is 255, "%" when lflPpm is 1 or 3, then the notation. Form6 shows its
+        /// values the same way.
         /// </summary>
-        private string Waarde(int waarde, int lflPpm, int komma, string notation)
+        internal static string Waarde(Protocol protocol, int waarde, int lflPpm, int komma, string notation)
         {
             switch (protocol.MD748.CentraleVersie)
             {

@@ -79,36 +79,12 @@ namespace PCconfig_MD748
                 for (x = 0; x < 8; x++)
                 {
                     temp = gbDetectorTest.Controls.Find("lblMax" + (x + 1).ToString(), false);
-                    if (temp.Length == 1) temp[0].Text = Waarde(nieuw.maxValue[x], nieuw.LFLppm[x], nieuw.komma1digit[x], nieuw.notation[x]);
+                    if (temp.Length == 1) temp[0].Text = Form5.Waarde(protocol, nieuw.maxValue[x], nieuw.LFLppm[x], nieuw.komma1digit[x], nieuw.notation[x]);
                     temp = gbDetectorTest.Controls.Find("lblStatus" + (x + 1).ToString(), false);
                     if (temp.Length == 1) temp[0].Text = nieuw.Status[x].ToString();
                 }
             }
             protocol.ZendDetectorTestGetValues();
-        }
-
-        /// <summary>
-        /// The value with its unit as the panel version sends it, written as Form11 writes the
-        /// values in the log: up to 1.05 the unit is LFL or PPM by lflPpm; from 1.06 a decimal
-        /// digit follows unless it is 255, "%" when lflPpm is 1 or 3, then the notation.
-        /// </summary>
-        private string Waarde(int waarde, int lflPpm, int komma, string notation)
-        {
-            switch (protocol.MD748.CentraleVersie)
-            {
-                case null:
-                case "":
-                case " ":
-                case "1.00":
-                case "1.01":
-                case "1.02":
-                case "1.03":
-                case "1.04":
-                case "1.05":
-                    return waarde.ToString() + (lflPpm == 0 ? " LFL" : " PPM");
-                default:
-                    return waarde.ToString() + (komma == 255 ? "" : "," + komma.ToString()) + ((lflPpm == 1) || (lflPpm == 3) ? "%" : "") + notation;
-            }
         }
 
         private void CheckTaal()
