@@ -186,14 +186,5 @@ namespace PCconfig_MD748
             }
             return bits;
         }
-
-        /// <summary>
-        /// Writes the configuration held in _Protocol.MD748 as read-only text into richTextBox1,
-        /// which is also what Print prints.
-        /// </summary>
-        private void makeInfoPage()
-        {
-            richTextBox1.Clear();
-        }
     }
 }

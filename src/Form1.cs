@@ -456,7 +456,6 @@ namespace PCconfig_MD748
 
                 else if (x == DialogResult.Cancel)
                 {
-                    this.CurrentFile = "";
                     return;
                 }
                 else
@@ -504,7 +503,6 @@ namespace PCconfig_MD748
                 if (x == DialogResult.Yes) this.configuratieAnwezig = false;
                 else if (x == DialogResult.Cancel)
                 {
-                    this.CurrentFile = "";
                     return;
                 }
                 else
@@ -550,7 +548,6 @@ namespace PCconfig_MD748
 
                 else if ((x == DialogResult.Cancel))
                 {
-                    this.CurrentFile = "";
                     return;
                 }
 
@@ -596,7 +593,6 @@ namespace PCconfig_MD748
 
                 else if ((x == DialogResult.Cancel))
                 {
-                    this.CurrentFile = "";
                     return;
                 }
 

@@ -21,6 +21,12 @@ namespace PCconfig_MD748.Tests
         public readonly List<string> Berichten = new List<string>();
         /// <summary>Answers for the next message boxes; OK (or Yes) when empty.</summary>
         public readonly Queue<DialogResult> Antwoorden = new Queue<DialogResult>();
+        /// <summary>
+        /// Paths for the next open or save file dialogs, typed in and confirmed as a user would;
+        /// a file dialog is cancelled when this is empty. A question the dialog itself asks (a
+        /// save over an existing file) is not answered, so save to new names.
+        /// </summary>
+        public readonly Queue<string> Bestanden = new Queue<string>();
         readonly System.Windows.Forms.Timer beantwoorder = new System.Windows.Forms.Timer();
 
         public Ui()
@@ -35,6 +41,16 @@ namespace PCconfig_MD748.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                // Mono's file dialogs are a Form whose owner is the dialog object.
+                FileDialog dialoog = f.GetType().Name == "DialogForm" && f.Visible ? Get(f, "owner") as FileDialog : null;
+                if (dialoog != null)
+                {
+                    bool kies = Bestanden.Count > 0;
+                    if (kies) Get<ComboBox>(dialoog, "fileNameComboBox").Text = Bestanden.Dequeue();
+                    typeof(FileDialog).GetMethod(kies ? "OnClickOpenSaveButton" : "OnClickCancelButton", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dialoog, new object[] { null, EventArgs.Empty });
+                    continue;
+                }
                 if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
                 Berichten.Add((string)Get(f, "msgbox_text"));
                 MessageBoxButtons knoppen = (MessageBoxButtons)Get(f, "msgbox_buttons");

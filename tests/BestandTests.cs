@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace PCconfig_MD748.Tests
+{
+    /// <summary>
+    /// The info page and the Bestand jobs: New, Open, Save, Save as and Print, and the program's
+    /// language.
+    /// </summary>
+    public class BestandTests
+    {
+        static string Pagina(Form1 form)
+        {
+            return Ui.Get<RichTextBox>(form, "richTextBox1").Text;
+        }
+
+        /// <summary>A file of this name in the tests' personal folder, removed first.</summary>
+        static string NieuwPad(string naam)
+        {
+            string pad = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), naam);
+            File.Delete(pad);
+            return pad;
+        }
+
+        static byte[] Bytes(object o)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, o);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void NewFromATemplateShowsItsZonesAndAsksBeforeOverwriting()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 form = ui.StartForm1();
+                Ui.Klik(form, "_Design_Click_Nieuw3");
+                string pagina = Pagina(form);
+                for (int i = 1; i <= 8; i++)
+                    Assert.Matches("Zone naam :\\s+Zone " + i + "\n", pagina);
+                Assert.Matches("Type :\\s+CO\n", pagina);
+                Assert.Matches("-  Alarm1 :\\s+50 PPM\n", pagina);
+                Assert.Matches("-  Alarm4 :\\s+200 PPM\n", pagina);
+
+                // Cancel keeps the configuration; Yes puts the template in its place.
+                ui.Antwoorden.Enqueue(DialogResult.Cancel);
+                Ui.Klik(form, "_Design_Click_Nieuw1");
+                Assert.Equal("Wilt u de oude configuratie overschrijven?", ui.Berichten.Last());
+                Assert.Equal(pagina, Pagina(form));
+                Ui.Klik(form, "_Design_Click_Nieuw1");
+                Assert.Matches("-  Alarm4 :\\s+40 LFL\n", Pagina(form));
+            }
+        }
+
+        [Fact]
+        public void ASavedFileOpensToAnEqualConfiguration()
+        {
+            string pad = NieuwPad("bewaard.md7");
+            using (Ui ui = new Ui())
+            {
+                Form1 form = ui.StartForm1();
+                Ui.Klik(form, "_Design_Click_Nieuw2");
+                ui.Bestanden.Enqueue(pad);
+                Ui.Klik(form, "_Design_Click_SaveAsConfiguration");
+                Assert.EndsWith(" - " + pad, form.Text);
+
+                // Save writes a change into the same file.
+                Protocol protocol = Ui.Get<Protocol>(form, "_Protocol");
+                protocol.MD748.Zone[0].Naam = "Keuken";
+                Ui.Klik(form, "_Design_Click_SaveConfiguration");
+                byte[] bewaard = Bytes(protocol.MD748);
+
+                // New's Cancel leaves the file in use.
+                ui.Antwoorden.Enqueue(DialogResult.Cancel);
+                Ui.Klik(form, "_Design_Click_Nieuw1");
+                Assert.Equal(pad, Ui.Get<string>(form, "CurrentFile"));
+
+                // A configuration without a file: Open asks to save it first.
+                Ui.Klik(form, "_Design_Click_Nieuw1");
+                ui.Antwoorden.Enqueue(DialogResult.No);
+                ui.Bestanden.Enqueue(pad);
+                Ui.Klik(form, "_Design_Click_Openconfiguration");
+                Assert.Equal("Wilt u het de huidige configuratie opslaan?", ui.Berichten.Last());
+                Assert.Equal(bewaard, Bytes(protocol.MD748));
+                Assert.Matches("Zone naam :\\s+Keuken\n", Pagina(form));
+            }
+        }
+
+        [Fact]
+        public void OpenFallsBackToTheOlderFormatsAndNamesADamagedFile()
+        {
+            string pad = NieuwPad("oud.md7");
+            CentraleVersie103_105 oud = new CentraleVersie103_105();
+            for (int i = 0; i < 8; i++)
+                oud.Zone[i] = new ZonesV100_V105 { Naam = "Oud " + (i + 1), Actief = true, NulCalibratie = 78, HonderdCalibratie = 391 };
+            File.WriteAllBytes(pad, Bytes(oud));
+            using (Ui ui = new Ui())
+            {
+                Form1 form = ui.StartForm1();
+                ui.Bestanden.Enqueue(pad);
+                Ui.Klik(form, "_Design_Click_Openconfiguration");
+                Assert.Matches("Zone naam :\\s+Oud 8\n", Pagina(form));
+
+                // Open asks to save the converted configuration first.
+                File.WriteAllBytes(pad, new byte[] { 0, 1, 0, 0, 0, 255, 255 });
+                ui.Antwoorden.Enqueue(DialogResult.No);
+                ui.Bestanden.Enqueue(pad);
+                Ui.Klik(form, "_Design_Click_Openconfiguration");
+                Assert.Equal("Bestand is beschadigd.", ui.Berichten.Last());
+                Assert.Matches("Zone naam :\\s+Oud 8\n", Pagina(form));
+            }
+        }
+
+        [Fact]
+        public void PrintPrintsTheInfoPagePageByPage()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 form = ui.StartForm1();
+                Ui.Klik(form, "_Design_Click_Nieuw1");
+                // Page by page as a PrintDocument would drive it, on a landscape sheet of paper
+                // in hundredths of an inch with inch margins.
+                List<int> begin = new List<int>();
+                using (Bitmap blad = new Bitmap(1100, 850))
+                using (Graphics g = Graphics.FromImage(blad))
+                {
+                    PrintPageEventArgs e;
+                    do
+                    {
+                        e = new PrintPageEventArgs(g, new Rectangle(100, 100, 900, 650), new Rectangle(0, 0, 1100, 850), null);
+                        begin.Add(Ui.Get<int>(form, "checkPrint"));
+                        Ui.Call(form, "documentToPrint_PrintPage", form, e);
+                    } while (e.HasMorePages);
+                }
+
+                // Each page goes on where the last one ended, up to the end of the page text.
+                Assert.True(begin.Count > 1);
+                Assert.Equal(0, begin[0]);
+                for (int i = 1; i < begin.Count; i++) Assert.True(begin[i] > begin[i - 1]);
+                Assert.True(begin.Last() < Pagina(form).Length);
+                Assert.Equal(0, Ui.Get<int>(form, "checkPrint"));
+                Assert.Equal(1, Ui.Get<int>(form, "PageNumber"));
+            }
+        }
+
+        [Fact]
+        public void TheLanguageSwitchRelabelsAndIsKeptForTheNextStart()
+        {
+            const string sleutel = @"Software\Weldenix\pc_md780\Settings";
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(sleutel);
+            object taal = key == null ? null : key.GetValue("Taal");
+            try
+            {
+                using (Ui ui = new Ui())
+                {
+                    Form1 form = ui.StartForm1();
+                    Ui.Klik(form, "_Design_Click_Nieuw1");
+                    Ui.Klik(form, "_Design_Click_Taal_Engels");
+                    Assert.Equal("File", Ui.Get<MenuStrip>(form, "menuStrip1").Items[0].Text);
+                    Assert.Equal("ENG", Registry.CurrentUser.OpenSubKey(sleutel).GetValue("Taal"));
+                    Assert.Matches("Zone name :\\s+Zone 1\n", Pagina(form));
+
+                    form.Dispose();
+                    Form1 volgende = ui.StartForm1();
+                    Assert.Equal("File", Ui.Get<MenuStrip>(volgende, "menuStrip1").Items[0].Text);
+                }
+            }
+            finally
+            {
+                key = Registry.CurrentUser.OpenSubKey(sleutel, true);
+                if (taal == null) key.DeleteValue("Taal", false);
+                else key.SetValue("Taal", taal);
+            }
+        }
+
+        [Fact]
+        public void ThresholdsShowOnTheCalibrationScaleTenfoldFromVersion103()
+        {
+            MethodInfo drempelwaarde = typeof(Form1).GetMethod("Drempelwaarde", BindingFlags.NonPublic | BindingFlags.Static);
+            Zones gas = new Protocol(0).MD748.Zone[0];
+            Zones co = new Protocol(2).MD748.Zone[0];
+            Assert.Equal(10, drempelwaarde.Invoke(null, new object[] { gas, 1090, "1.06" }));
+            Assert.Equal(10, drempelwaarde.Invoke(null, new object[] { gas, 109, "1.02" }));
+            Assert.Equal(200, drempelwaarde.Invoke(null, new object[] { co, 2345, "1.03" }));
+            Assert.Equal(50, drempelwaarde.Invoke(null, new object[] { co, 117, null }));
+        }
+    }
+}
