@@ -156,6 +156,17 @@ namespace PCconfig_MD748.Tests
         }
 
         [Fact]
+        public void ExitClosesTheProgram()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 form = ui.StartForm1();
+                Ui.Klik(form, "_Design_Click_Afsluiten");
+                Assert.True(Ui.Pump(() => !form.Visible));
+            }
+        }
+
+        [Fact]
         public void TheLanguageSwitchRelabelsAndIsKeptForTheNextStart()
         {
             const string sleutel = @"Software\Weldenix\pc_md780\Settings";
@@ -182,6 +193,33 @@ namespace PCconfig_MD748.Tests
                 key = Registry.CurrentUser.OpenSubKey(sleutel, true);
                 if (taal == null) key.DeleteValue("Taal", false);
                 else key.SetValue("Taal", taal);
+            }
+        }
+
+        [Fact]
+        public void TheInfoPageReadsTheOutputCodesRelayCardsAndDossier()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 form = ui.StartForm1();
+                Ui.Klik(form, "_Design_Click_Nieuw1");
+                Centrale centrale = Ui.Get<Protocol>(form, "_Protocol").MD748;
+                centrale.NoodSturingVar = 0x23;
+                centrale.EnabeldVertraging.Relais2 = true;
+                centrale.VertragingRelais2 = 15;
+                Relaiskaart kaart = new Relaiskaart();
+                kaart.zoneRelaiskaart[2] = new RelaiskaartZones();
+                kaart.zoneRelaiskaart[2].Alarm1StuuringRelaisKaart.Relais12 = true;
+                centrale.RelaisKaart.Add(kaart);
+                centrale.Dossier.infoRelais[0] = 0x89;
+                System.Text.Encoding.ASCII.GetBytes("Ventilator").CopyTo(centrale.Dossier.relais1A, 0);
+                Ui.Call(form, "makeInfoPage");
+
+                string pagina = Pagina(form);
+                Assert.Matches("Noodstop sturing :\\s+Relaiskaart 3 : Relais 4\n", pagina);
+                Assert.Matches("Vertragingstijden :\\s+Relais 2=15\n", pagina);
+                Assert.Matches("Relaiskaart 1 - Sturingen per zone\n-+\n  Zone 3\n.*\n    -  Alarm1 :\\s+Relais 12\n", pagina);
+                Assert.Matches("Relais 1A\\s+Ventilator  \\(Contact NO, Geschakeld 24V\\)\n", pagina);
             }
         }
 
