@@ -73,6 +73,8 @@ namespace PCconfig_MD748.Tests
                 Assert.Equal((byte)'Q', ontvangen.Dossier.Klant.Plaats[0]);
                 Assert.Equal(Bytes(verzonden.Dossier), Bytes(ontvangen.Dossier));
                 Assert.True(Ui.Get<System.Windows.Forms.Timer>(form, "CommunicatieTimer").Enabled);
+                // The end of the receive rebuilds the info page from the panel's configuration.
+                Assert.Matches("Centrale naam :\\s+Hal 3\n(.*\n)*    -  Alarm2 :\\s+20 LFL\n", Ui.Get<RichTextBox>(form, "richTextBox1").Text);
             }
         }
 
