@@ -57,7 +57,7 @@ namespace PCconfig_MD748
                     Regel(tekst, alarmen[a + 1], Drempelwaarde(zone, drempels[a], centrale.CentraleVersie) + " " + zone.Indicatie);
             }
 
-            // The main board first (kaart -1), then each relay card with the same sections.
+            // The main board first (k = -1), then each relay card with the same sections.
             for (int k = -1; k < centrale.RelaisKaart.Count; k++)
             {
                 bool basis = k < 0;
