@@ -18,7 +18,7 @@ namespace RichTextBoxPrintCtrl
         public int Print(int charFrom, int charTo, PrintPageEventArgs e, int pageNumber, string pageText)
         {
             Rectangle margins = e.MarginBounds;
-            string caption = pageText + " " + pageNumber;
+            string caption = pageText + pageNumber;
             int captionHeight = (int)Math.Ceiling(e.Graphics.MeasureString(caption, Font).Height);
             RectangleF area = new RectangleF(margins.Left, margins.Top, margins.Width, margins.Height - captionHeight);
 

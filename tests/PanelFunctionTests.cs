@@ -27,25 +27,6 @@ namespace PCconfig_MD748.Tests
             return string.Format("log {0:X2}0703E8070A{1:X2}00{2}", code, minuut, waarden);
         }
 
-        /// <summary>Clicks an export button and saves to pad in the file dialog it opens.</summary>
-        static void Bewaar(ToolStripItem knop, string pad)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
-                if (f == null) return;
-                t.Stop();
-                FileDialog dialoog = (FileDialog)Ui.Get(f, "owner");
-                Ui.Get<ComboBox>(dialoog, "fileNameComboBox").Text = pad;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(dialoog, new object[] { null, EventArgs.Empty });
-            };
-            t.Start();
-            knop.PerformClick();
-            t.Dispose();
-        }
-
         static Form11 OpenLogboek(Form1 form)
         {
             Ui.Klik(form, "_Design_Click_Logboek");
@@ -73,8 +54,10 @@ namespace PCconfig_MD748.Tests
 
                 ToolStrip balk = Ui.Get<ToolStrip>(logboek, "toolStrip1");
                 string csv = Path.Combine(paneel.Map, "log.csv"), txt = Path.Combine(paneel.Map, "log.txt");
-                Bewaar(balk.Items[0], csv);
-                Bewaar(balk.Items[1], txt);
+                ui.Bestanden.Enqueue(csv);
+                balk.Items[0].PerformClick();
+                ui.Bestanden.Enqueue(txt);
+                balk.Items[1].PerformClick();
                 string[] regels = File.ReadAllLines(csv);
                 Assert.Equal(7, regels.Length);
                 Assert.Equal("Datum;Tijd;Log;Extra", regels[0]);
@@ -93,7 +76,8 @@ namespace PCconfig_MD748.Tests
             using (Ui ui = new Ui())
             {
                 Form11 logboek = OpenLogboek(Start(ui));
-                Bewaar(Ui.Get<ToolStrip>(logboek, "toolStrip1").Items[0], Path.Combine(paneel.Map, "ontbreekt", "log.csv"));
+                ui.Bestanden.Enqueue(Path.Combine(paneel.Map, "ontbreekt", "log.csv"));
+                Ui.Get<ToolStrip>(logboek, "toolStrip1").Items[0].PerformClick();
                 Assert.Equal("Dit bestand is in gebruik door een ander programma", ui.Berichten.Last());
             }
         }
