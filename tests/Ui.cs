@@ -54,7 +54,9 @@ namespace PCconfig_MD748.Tests
                 if (f.GetType().Name != "MessageBoxForm" || !f.Visible || !f.IsHandleCreated) continue;
                 Berichten.Add((string)Get(f, "msgbox_text"));
                 MessageBoxButtons knoppen = (MessageBoxButtons)Get(f, "msgbox_buttons");
-                DialogResult antwoord = Antwoorden.Count > 0 ? Antwoorden.Dequeue()
+                // A box with only OK takes no queued answer: a "send failed" box from the poll
+                // must not use up the answer meant for a question.
+                DialogResult antwoord = Antwoorden.Count > 0 && knoppen != MessageBoxButtons.OK ? Antwoorden.Dequeue()
                     : knoppen == MessageBoxButtons.YesNo || knoppen == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 f.DialogResult = antwoord;
             }
