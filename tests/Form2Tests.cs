@@ -50,7 +50,7 @@ namespace PCconfig_MD748.Tests
                 // 20 %LFL on the calibration 78-391, ten times finer for panel 1.06.
                 Assert.Equal(1406, c.Zone[1].Alarm1Drempel);
                 Assert.True(c.Zone[2].Alarm4Stuuring.Relais6);
-                // The info page (makeInfoPage) is not on main yet, so it is not asserted.
+                Assert.Matches("Centrale naam :\\s+Hal 2\n", Ui.Get<RichTextBox>(form, "richTextBox1").Text);
             }
         }
 
