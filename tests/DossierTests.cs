@@ -64,6 +64,8 @@ namespace PCconfig_MD748.Tests
                 Assert.Equal("Ventilator", Tekst(d.DosserRelaiskaart[0].relais3));
                 Assert.Equal(0x40 | 0x08 | 0x01, d.DosserRelaiskaart[0].infoRelais[2]);
                 Assert.Equal("Nazien in mei", Tekst(d.Notities));
+                // The info page then shows the dossier.
+                Assert.Contains("Gent", Ui.Get<RichTextBox>(form, "richTextBox1").Text);
             }
         }
 
