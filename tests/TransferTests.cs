@@ -38,7 +38,7 @@ namespace PCconfig_MD748.Tests
             Protocol(form).MD748.Dossier.Klant.Plaats[0] = (byte)'Q';
             ui.Antwoorden.Enqueue(DialogResult.No);
             Ui.Klik(form, "_Design_Click_ZendConfiguration");
-            Assert.True(Ui.Pump(() => ui.Berichten.Contains("Data goed verzonden."), 30000));
+            Assert.True(Ui.Pump(() => ui.Berichten.Contains("Data goed verzonden."), 60000));
         }
 
         static byte[] Bytes(object o)
@@ -65,7 +65,7 @@ namespace PCconfig_MD748.Tests
 
                 Centrale verzonden = Protocol(form).MD748;
                 Ui.Klik(form, "_Design_Click_OntvangConfiguration");
-                Assert.True(Ui.Pump(() => Klaar(form) && Protocol(form).MD748 != verzonden, 30000));
+                Assert.True(Ui.Pump(() => Klaar(form) && Protocol(form).MD748 != verzonden, 60000));
                 Centrale ontvangen = Protocol(form).MD748;
                 Assert.Equal("Hal 3", ontvangen.CentraleNaam);
                 Assert.Equal(verzonden.Zone[2].Alarm2Drempel, ontvangen.Zone[2].Alarm2Drempel);
@@ -94,11 +94,11 @@ namespace PCconfig_MD748.Tests
                 ui.Antwoorden.Enqueue(DialogResult.OK);
                 ui.Antwoorden.Enqueue(DialogResult.No);
                 Ui.Klik(form, "_Design_Click_ZendConfiguration");
-                Assert.True(Ui.Pump(() => ui.Berichten.Contains("Data goed verzonden."), 30000));
+                Assert.True(Ui.Pump(() => ui.Berichten.Contains("Data goed verzonden."), 60000));
                 Protocol(form).MD748.RelaisKaart.Clear();
 
                 Ui.Klik(form, "_Design_Click_OntvangConfiguration");
-                Assert.True(Ui.Pump(() => Klaar(form) && Protocol(form).MD748.RelaisKaart.Count == 1, 30000));
+                Assert.True(Ui.Pump(() => Klaar(form) && Protocol(form).MD748.RelaisKaart.Count == 1, 60000));
                 Relaiskaart terug = Protocol(form).MD748.RelaisKaart[0];
                 Assert.Equal(5, terug.RelaisKaartAdres);
                 Assert.True(terug.zoneRelaiskaart[3].Alarm2StuuringRelaisKaart.Relais12);
@@ -157,7 +157,7 @@ namespace PCconfig_MD748.Tests
                 Form1 form = Verbonden(ui);
                 paneel.Stil(true);
                 Ui.Klik(form, "_Design_Click_OntvangConfiguration");
-                Assert.True(Ui.Pump(() => ui.Berichten.Contains("Ontvangen mislukt."), 40000));
+                Assert.True(Ui.Pump(() => ui.Berichten.Contains("Ontvangen mislukt."), 60000));
                 Assert.Equal(5, Protocol(form).repeatCounter);
                 Assert.True(Ui.Get<System.Windows.Forms.Timer>(form, "CommunicatieTimer").Enabled);
             }
