@@ -54,7 +54,7 @@ namespace PCconfig_MD748
                 Regel(tekst, _Design.txtDrempels, "");
                 int[] drempels = { zone.Alarm1Drempel, zone.Alarm2Drempel, zone.Alarm3Drempel, zone.Alarm4Drempel };
                 for (int a = 0; a < 4; a++)
-                    Regel(tekst, alarmen[a + 1], Drempelwaarde(zone, drempels[a], centrale.CentraleVersie) + " " + zone.Indicatie);
+                    Regel(tekst, alarmen[a + 1], Math.Round(Form2.Toon(zone, drempels[a], centrale.CentraleVersie), MidpointRounding.AwayFromZero) + " " + zone.Indicatie);
             }
 
             // The main board first (k = -1), then each relay card with the same sections.
@@ -70,7 +70,7 @@ namespace PCconfig_MD748
                     if (basis)
                     {
                         Zones z = centrale.Zone[i];
-                        sturing = new int[] { Uitgangen(z.FoutStuuring), Uitgangen(z.Alarm1Stuuring), Uitgangen(z.Alarm2Stuuring), Uitgangen(z.Alarm3Stuuring), Uitgangen(z.Alarm4Stuuring) };
+                        sturing = new int[] { MakeCharSturing(z.FoutStuuring), MakeCharSturing(z.Alarm1Stuuring), MakeCharSturing(z.Alarm2Stuuring), MakeCharSturing(z.Alarm3Stuuring), MakeCharSturing(z.Alarm4Stuuring) };
                     }
                     else if (kaart.zoneRelaiskaart[i] == null) continue;
                     else
@@ -84,8 +84,8 @@ namespace PCconfig_MD748
                 }
 
                 int[] uitgangen = basis
-                    ? new int[] { Uitgangen(centrale.AlgAlarmStuuring), Uitgangen(centrale.AlgFoutStuuring), Uitgangen(centrale.OnOfStuuring), Uitgangen(centrale.VoedingsFoutStuuring), Uitgangen(centrale.ResetSturing),
-                                  Uitgangen(centrale.AfvallenBijStilte), Uitgangen(centrale.FailSafeInstelling), Uitgangen(centrale.LatchInstelling), Uitgangen(centrale.EnabeldVertraging) }
+                    ? new int[] { MakeCharSturing(centrale.AlgAlarmStuuring), MakeCharSturing(centrale.AlgFoutStuuring), MakeCharSturing(centrale.OnOfStuuring), MakeCharSturing(centrale.VoedingsFoutStuuring), MakeCharSturing(centrale.ResetSturing),
+                                  MakeCharSturing(centrale.AfvallenBijStilte), MakeCharSturing(centrale.FailSafeInstelling), MakeCharSturing(centrale.LatchInstelling), MakeCharSturing(centrale.EnabeldVertraging) }
                     : new int[] { Uitgangen(kaart.AlgAlarmStuuringRelaisKaart), Uitgangen(kaart.AlgFoutStuuringRelaisKaart), Uitgangen(kaart.OnOfStuuringRelaisKaart), Uitgangen(kaart.VoedingsFoutStuuringRelaisKaart), Uitgangen(kaart.ResetSturingRelaisKaart),
                                   Uitgangen(kaart.AfvallenBijStilteRelaisKaart), Uitgangen(kaart.FailSafeInstellingRelaisKaart), Uitgangen(kaart.LatchInstellingRelaisKaart), Uitgangen(kaart.EnabeldVertragingRelaisKaart) };
                 int[] tijden = basis
@@ -200,30 +200,6 @@ namespace PCconfig_MD748
             if (oc != "") oc = _Design.txtOpenCollectors + oc;
             string tekst = relais + (relais != "" && oc != "" ? ", " : "") + oc;
             return tekst == "" ? "-" : tekst;
-        }
-
-        /// <summary>
-        /// An alarm threshold as the panel shows it: % LFL for a gas zone (type 1), otherwise on
-        /// the zone's MaxPPM scale. Thresholds are kept on the calibration scale, tenfold from
-        /// panel version 1.03 on, as the calibration check of a send reads them:
-        /// (Drempel / schaal - NulCalibratie) * volle schaal / (HonderdCalibratie - NulCalibratie).
-        /// </summary>
-        private static int Drempelwaarde(Zones zone, int drempel, string versie)
-        {
-            double schaal = 10;
-            switch (versie)
-            {
-                case null:
-                case "":
-                case " ":
-                case "1.00":
-                case "1.01":
-                case "1.02":
-                    schaal = 1;
-                    break;
-            }
-            int vol = zone.TypeZoneExtended == 1 ? 100 : zone.MaxPPM;
-            return (int)Math.Round((drempel / schaal - zone.NulCalibratie) * vol / (zone.HonderdCalibratie - zone.NulCalibratie), MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -140,12 +140,12 @@ namespace PCconfig_MD748
         private bool CheckResetRelais()
         {
             Centrale centrale = _Protocol.MD748;
-            int andere = Uitgangen(centrale.AlgAlarmStuuring) | Uitgangen(centrale.AlgFoutStuuring) | Uitgangen(centrale.VoedingsFoutStuuring) | Uitgangen(centrale.OnOfStuuring);
+            int andere = MakeCharSturing(centrale.AlgAlarmStuuring) | MakeCharSturing(centrale.AlgFoutStuuring) | MakeCharSturing(centrale.VoedingsFoutStuuring) | MakeCharSturing(centrale.OnOfStuuring);
             foreach (Zones zone in centrale.Zone)
             {
-                andere |= Uitgangen(zone.FoutStuuring) | Uitgangen(zone.Alarm1Stuuring) | Uitgangen(zone.Alarm2Stuuring) | Uitgangen(zone.Alarm3Stuuring) | Uitgangen(zone.Alarm4Stuuring);
+                andere |= MakeCharSturing(zone.FoutStuuring) | MakeCharSturing(zone.Alarm1Stuuring) | MakeCharSturing(zone.Alarm2Stuuring) | MakeCharSturing(zone.Alarm3Stuuring) | MakeCharSturing(zone.Alarm4Stuuring);
             }
-            if ((Uitgangen(centrale.ResetSturing) & andere) != 0)
+            if ((MakeCharSturing(centrale.ResetSturing) & andere) != 0)
                 return true;
 
             foreach (Relaiskaart kaart in centrale.RelaisKaart)
@@ -163,24 +163,13 @@ namespace PCconfig_MD748
         }
 
         /// <summary>
-        /// The outputs of a control as bits: Relais1-7 are bits 0-6, OpenCollector1 and 2 bits 7
-        /// and 8.
+        /// The relays of a relay card's control as bits: Relais1-16 are bits 0-15, the way
+        /// MakeCharSturing gives a main-board control's outputs.
         /// </summary>
-        private static int Uitgangen(Sturingen s)
-        {
-            bool[] uit = { s.Relais1, s.Relais2, s.Relais3, s.Relais4, s.Relais5, s.Relais6, s.Relais7, s.OpenCollector1, s.OpenCollector2 };
-            return Bits(uit);
-        }
-
         private static int Uitgangen(RelaiskaartSturingen s)
         {
             bool[] uit = { s.Relais1, s.Relais2, s.Relais3, s.Relais4, s.Relais5, s.Relais6, s.Relais7, s.Relais8,
                            s.Relais9, s.Relais10, s.Relais11, s.Relais12, s.Relais13, s.Relais14, s.Relais15, s.Relais16 };
-            return Bits(uit);
-        }
-
-        private static int Bits(bool[] uit)
-        {
             int bits = 0;
             for (int i = 0; i < uit.Length; i++)
             {

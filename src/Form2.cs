@@ -315,9 +315,9 @@ namespace PCconfig_MD748
             laden = true;
             for (int i = 0; i < 4; i++)
             {
-                drempels[i].Minimum = Toon(z, 0);
-                drempels[i].Maximum = Toon(z, 65535);
-                drempels[i].Value = Toon(z, (int)Veld(z, "Alarm" + (i + 1) + "Drempel"));
+                drempels[i].Minimum = Toon(z, 0, protocol.MD748.CentraleVersie);
+                drempels[i].Maximum = Toon(z, 65535, protocol.MD748.CentraleVersie);
+                drempels[i].Value = Toon(z, (int)Veld(z, "Alarm" + (i + 1) + "Drempel"), protocol.MD748.CentraleVersie);
             }
             laden = false;
         }
@@ -327,12 +327,15 @@ namespace PCconfig_MD748
             if (laden) return;
             Zones z = Zone();
             NumericUpDown nud = (NumericUpDown)sender;
-            Zet(z, "Alarm" + nud.Tag + "Drempel", (int)Math.Round((z.NulCalibratie + nud.Value * (z.HonderdCalibratie - z.NulCalibratie) / Vol(z)) * Schaal()));
+            Zet(z, "Alarm" + nud.Tag + "Drempel", (int)Math.Round((z.NulCalibratie + nud.Value * (z.HonderdCalibratie - z.NulCalibratie) / Vol(z)) * Schaal(protocol.MD748.CentraleVersie)));
         }
 
-        decimal Toon(Zones z, int drempel)
+        /// <summary>
+        /// A stored threshold as shown: the info page shows it rounded.
+        /// </summary>
+        internal static decimal Toon(Zones z, int drempel, string versie)
         {
-            return ((decimal)drempel / Schaal() - z.NulCalibratie) * Vol(z) / (z.HonderdCalibratie - z.NulCalibratie);
+            return ((decimal)drempel / Schaal(versie) - z.NulCalibratie) * Vol(z) / (z.HonderdCalibratie - z.NulCalibratie);
         }
 
         static int Vol(Zones z)
@@ -340,9 +343,9 @@ namespace PCconfig_MD748
             return z.TypeZoneExtended == 1 ? 100 : z.MaxPPM;
         }
 
-        int Schaal()
+        static int Schaal(string versie)
         {
-            switch (protocol.MD748.CentraleVersie)
+            switch (versie)
             {
                 case null:
                 case "":

@@ -226,13 +226,15 @@ namespace PCconfig_MD748.Tests
         [Fact]
         public void ThresholdsShowOnTheCalibrationScaleTenfoldFromVersion103()
         {
-            MethodInfo drempelwaarde = typeof(Form1).GetMethod("Drempelwaarde", BindingFlags.NonPublic | BindingFlags.Static);
+            // The info page shows a threshold as the editor (Form2) reads it, rounded.
+            MethodInfo toon = typeof(Form2).GetMethod("Toon", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<Zones, int, string, decimal> drempelwaarde = (zone, drempel, versie) => Math.Round((decimal)toon.Invoke(null, new object[] { zone, drempel, versie }), MidpointRounding.AwayFromZero);
             Zones gas = new Protocol(0).MD748.Zone[0];
             Zones co = new Protocol(2).MD748.Zone[0];
-            Assert.Equal(10, drempelwaarde.Invoke(null, new object[] { gas, 1090, "1.06" }));
-            Assert.Equal(10, drempelwaarde.Invoke(null, new object[] { gas, 109, "1.02" }));
-            Assert.Equal(200, drempelwaarde.Invoke(null, new object[] { co, 2345, "1.03" }));
-            Assert.Equal(50, drempelwaarde.Invoke(null, new object[] { co, 117, null }));
+            Assert.Equal(10, drempelwaarde(gas, 1090, "1.06"));
+            Assert.Equal(10, drempelwaarde(gas, 109, "1.02"));
+            Assert.Equal(200, drempelwaarde(co, 2345, "1.03"));
+            Assert.Equal(50, drempelwaarde(co, 117, null));
         }
     }
 }
