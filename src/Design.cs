@@ -953,8 +953,8 @@ namespace PCconfig_MD748
                     //Parameters
                     Parameters1Items[0].Text = "Alterar";
                     Parameters1Items[1].Text = "Receber";
-                    Parameters1Items[2].Text = "Pasta";
-                    ParametersDossierItem.Text = "Enviar";
+                    Parameters1Items[2].Text = "Enviar";
+                    ParametersDossierItem.Text = "Pasta";
                     //Functies
                     Functies1Items[0].Text = "Valores Analógicos";
                     Functies1Items[1].Text = "Testar Detetor";

@@ -331,11 +331,14 @@ namespace PCconfig_MD748
         }
 
         /// <summary>
-        /// A stored threshold as shown: the info page shows it rounded.
+        /// A stored threshold as shown: the info page shows it rounded. A zone without a
+        /// calibration span (not yet calibrated) shows 0.
         /// </summary>
         internal static decimal Toon(Zones z, int drempel, string versie)
         {
-            return ((decimal)drempel / Schaal(versie) - z.NulCalibratie) * Vol(z) / (z.HonderdCalibratie - z.NulCalibratie);
+            int span = z.HonderdCalibratie - z.NulCalibratie;
+            if (span == 0) return 0;
+            return ((decimal)drempel / Schaal(versie) - z.NulCalibratie) * Vol(z) / span;
         }
 
         static int Vol(Zones z)

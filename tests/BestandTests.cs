@@ -213,6 +213,7 @@ namespace PCconfig_MD748.Tests
                 centrale.RelaisKaart.Add(kaart);
                 centrale.Dossier.infoRelais[0] = 0x89;
                 System.Text.Encoding.ASCII.GetBytes("Ventilator").CopyTo(centrale.Dossier.relais1A, 0);
+                centrale.Zone[1].NulCalibratie = centrale.Zone[1].HonderdCalibratie = 0;
                 Ui.Call(form, "makeInfoPage");
 
                 string pagina = Pagina(form);
@@ -220,6 +221,7 @@ namespace PCconfig_MD748.Tests
                 Assert.Matches("Vertragingstijden :\\s+Relais 2=15\n", pagina);
                 Assert.Matches("Relaiskaart 1 - Sturingen per zone\n-+\n  Zone 3\n.*\n    -  Alarm1 :\\s+Relais 12\n", pagina);
                 Assert.Matches("Relais 1A\\s+Ventilator  \\(Contact NO, Geschakeld 24V\\)\n", pagina);
+                Assert.Matches("  Zone 2\n(.*\n){4}(    -  Alarm\\d :\\s+0 LFL\n){4}", pagina);
             }
         }
 
