@@ -17,6 +17,14 @@ namespace RichTextBoxPrintCtrl
         /// </summary>
         public int Print(int charFrom, int charTo, PrintPageEventArgs e, int pageNumber, string pageText)
         {
+            // Mono's printer Graphics (the one with an empty visible clip) reports PageUnit
+            // Display, 1/100 inch, but draws in points, 1/72 inch: scale it to what it reports.
+            // It is one Graphics for all pages, so the scale is set, not added.
+            if (e.Graphics.VisibleClipBounds.IsEmpty)
+            {
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(72f / 100, 72f / 100);
+            }
             Rectangle margins = e.MarginBounds;
             string caption = pageText + pageNumber;
             int captionHeight = (int)Math.Ceiling(e.Graphics.MeasureString(caption, Font).Height);
@@ -25,7 +33,8 @@ namespace RichTextBoxPrintCtrl
             string rest = Text.Substring(charFrom, Math.Max(0, charTo - charFrom));
             int fitted;
             int lines;
-            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+            // NoClip: only what fits is drawn anyway, and Mono clips a scaled layout area short.
+            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit | StringFormatFlags.NoClip))
             {
                 e.Graphics.MeasureString(rest, Font, area.Size, format, out fitted, out lines);
                 e.Graphics.DrawString(rest.Substring(0, fitted), Font, Brushes.Black, area, format);
