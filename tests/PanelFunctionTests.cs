@@ -78,7 +78,8 @@ namespace PCconfig_MD748.Tests
                 Form11 logboek = OpenLogboek(Start(ui));
                 ui.Bestanden.Enqueue(Path.Combine(paneel.Map, "ontbreekt", "log.csv"));
                 Ui.Get<ToolStrip>(logboek, "toolStrip1").Items[0].PerformClick();
-                Assert.Equal("Dit bestand is in gebruik door een ander programma", ui.Berichten.Last());
+                // Contains: a "send failed" box of another window can come after it (seen in full runs).
+                Assert.Contains("Dit bestand is in gebruik door een ander programma", ui.Berichten);
             }
         }
 
