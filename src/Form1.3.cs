@@ -91,34 +91,37 @@ namespace PCconfig_MD748
             _Protocol.MD748.CentraleVersie = e.Versie;
             // The test menu item is disabled only for exactly "1.00". Every other value, including
             // empty or null, enables it.
-            if (VersieCentrale == "1.00")
+            this.Invoke(new MethodInvoker(() =>
             {
-                foreach (ToolStripMenuItem item in this.menuStrip1.Items)
+                if (VersieCentrale == "1.00")
                 {
-                    for (int i = 0; i < item.DropDown.Items.Count; i++)
+                    foreach (ToolStripMenuItem item in this.menuStrip1.Items)
                     {
-                        ToolStripItem item2 = item.DropDown.Items[i];
-                        if (item2.Name == "MenuItemFunctiesInUitTest")
+                        for (int i = 0; i < item.DropDown.Items.Count; i++)
                         {
-                            item2.Enabled = false;
+                            ToolStripItem item2 = item.DropDown.Items[i];
+                            if (item2.Name == "MenuItemFunctiesInUitTest")
+                            {
+                                item2.Enabled = false;
+                            }
                         }
                     }
                 }
-            }
-            else
-            {
-                foreach (ToolStripMenuItem item in this.menuStrip1.Items)
+                else
                 {
-                    for (int i = 0; i < item.DropDown.Items.Count; i++)
+                    foreach (ToolStripMenuItem item in this.menuStrip1.Items)
                     {
-                        ToolStripItem item2 = item.DropDown.Items[i];
-                        if (item2.Name == "MenuItemFunctiesInUitTest")
+                        for (int i = 0; i < item.DropDown.Items.Count; i++)
                         {
-                            item2.Enabled = true;
+                            ToolStripItem item2 = item.DropDown.Items[i];
+                            if (item2.Name == "MenuItemFunctiesInUitTest")
+                            {
+                                item2.Enabled = true;
+                            }
                         }
                     }
                 }
-            }
+            }));
             // A pending configuration send goes ahead only if no rescale happened in this call.
             // After a rescale, the send is dropped, a failure is shown, the worker is cancelled
             // and polling resumes.
