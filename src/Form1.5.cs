@@ -159,6 +159,8 @@ namespace PCconfig_MD748
                 {
                     if (doesNotApear.GetType().IsAssignableFrom(typeof(FileNotFoundException)))
                         _Design_Click_SaveAsConfiguration(sender, e);
+                    else
+                        MessageBox.Show(doesNotApear.Message, _Design.txtError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -346,6 +348,7 @@ namespace PCconfig_MD748
             System.IO.FileStream file = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             BinaryFormatter binaryWrite = new BinaryFormatter();
             Protocol oldCentrale = new Protocol();
+            bool gelijk = true;
             try
             {
                 switch (versie)
@@ -356,17 +359,17 @@ namespace PCconfig_MD748
                     case "1.01":
                     case "1.02":
                         oldCentrale.MD780V1_00 = (CentraleVersie100)binaryWrite.Deserialize(file);
-                        Compare(_Protocol, oldCentrale, "1.00");                        
+                        gelijk = Compare(_Protocol, oldCentrale, "1.00");
                         break;
                     case "1.03":
                     case "1.04":
                     case "1.05":
                         oldCentrale.MD780V101_102 = (CentraleVersie101_102)binaryWrite.Deserialize(file);
-                        Compare(_Protocol, oldCentrale, "1.02");
+                        gelijk = Compare(_Protocol, oldCentrale, "1.02");
                         break;
                     default:
                         oldCentrale.MD780V103_105 = (CentraleVersie103_105)binaryWrite.Deserialize(file);
-                        Compare(_Protocol, oldCentrale, "1.03");
+                        gelijk = Compare(_Protocol, oldCentrale, "1.03");
                         break;
                 }
                 file.Close();
@@ -395,7 +398,7 @@ namespace PCconfig_MD748
                 
                 return CompareVorigeVersie(path, testVersie);
             }
-            return true;
+            return gelijk;
         }
         
         void CheckVorigeVersies(String path, String checkVersie)

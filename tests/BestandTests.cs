@@ -95,6 +95,13 @@ namespace PCconfig_MD748.Tests
                 Assert.Equal("Wilt u het de huidige configuratie opslaan?", ui.Berichten.Last());
                 Assert.Equal(bewaard, Bytes(protocol.MD748));
                 Assert.Matches("Zone naam :\\s+Keuken\n", Pagina(form));
+
+                // Save tells when the file cannot be written, here because a folder took its place.
+                File.Delete(pad);
+                Directory.CreateDirectory(pad);
+                Ui.Klik(form, "_Design_Click_SaveConfiguration");
+                Directory.Delete(pad);
+                Assert.Contains(pad, ui.Berichten.Last());
             }
         }
 
