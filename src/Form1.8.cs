@@ -21,12 +21,12 @@ namespace PCconfig_MD748
         }
 
         /// <summary>
-        /// Every relay adds 1, so the result is the number of relays set, from 0 to 16, and does
-        /// not show which ones.
+        /// Each relay sets its own bit, giving a value from 0 to 65535 that shows which relays
+        /// are set.
         /// </summary>
         private int MakeCharRelaiskaartSturing(RelaiskaartSturingen st)
         {
-            return 0 + (st.Relais1 ? 1 : 0) + (st.Relais2 ? 1 : 0) + (st.Relais3 ? 1 : 0) + (st.Relais4 ? 1 : 0) + (st.Relais5 ? 1 : 0) + (st.Relais6 ? 1 : 0) + (st.Relais7 ? 1 : 0) + (st.Relais8 ? 1 : 0) + (st.Relais9 ? 1 : 0) + (st.Relais10 ? 1 : 0) + (st.Relais11 ? 1 : 0) + (st.Relais12 ? 1 : 0) + (st.Relais13 ? 1 : 0) + (st.Relais14 ? 1 : 0) + (st.Relais15 ? 1 : 0) + (st.Relais16 ? 1 : 0);
+            return 0 + (st.Relais1 ? 1 : 0) + (st.Relais2 ? 2 : 0) + (st.Relais3 ? 4 : 0) + (st.Relais4 ? 8 : 0) + (st.Relais5 ? 16 : 0) + (st.Relais6 ? 32 : 0) + (st.Relais7 ? 64 : 0) + (st.Relais8 ? 128 : 0) + (st.Relais9 ? 256 : 0) + (st.Relais10 ? 512 : 0) + (st.Relais11 ? 1024 : 0) + (st.Relais12 ? 2048 : 0) + (st.Relais13 ? 4096 : 0) + (st.Relais14 ? 8192 : 0) + (st.Relais15 ? 16384 : 0) + (st.Relais16 ? 32768 : 0);
         }
 
         /// <summary>

@@ -96,6 +96,20 @@ namespace PCconfig_MD748.Tests
                 Assert.Equal(bewaard, Bytes(protocol.MD748));
                 Assert.Matches("Zone naam :\\s+Keuken\n", Pagina(form));
 
+                // A relay card's alarm moved from relay 1 to relay 2 is a change: Open asks again.
+                Relaiskaart kaart = new Relaiskaart();
+                for (int j = 0; j < 8; j++) kaart.zoneRelaiskaart[j] = new RelaiskaartZones();
+                kaart.AlgAlarmStuuringRelaisKaart.Relais1 = true;
+                protocol.MD748.RelaisKaart.Add(kaart);
+                Ui.Klik(form, "_Design_Click_SaveConfiguration");
+                kaart.AlgAlarmStuuringRelaisKaart.Relais1 = false;
+                kaart.AlgAlarmStuuringRelaisKaart.Relais2 = true;
+                int berichten = ui.Berichten.Count;
+                ui.Antwoorden.Enqueue(DialogResult.No);
+                ui.Bestanden.Enqueue(pad);
+                Ui.Klik(form, "_Design_Click_Openconfiguration");
+                Assert.Equal("Wilt u het de huidige configuratie opslaan?", ui.Berichten[berichten]);
+
                 // Save tells when the file cannot be written, here because a folder took its place.
                 File.Delete(pad);
                 Directory.CreateDirectory(pad);
