@@ -139,7 +139,7 @@ namespace PCconfig_MD748
                 case 3:
                     this.button1.Text = "Definir";
                     this.groupBox1.Text = "Escolher Lingua";
-                    this.radioButton1.Text = "Alemão";
+                    this.radioButton1.Text = "Holandês";
                     this.radioButton2.Text = "Inglês";
                     this.radioButton3.Text = "Frances";
                     this.Text = "Languagem do Painel de Controlo";
