@@ -282,6 +282,7 @@ namespace PCconfig_MD748
         {
             // Stopping the timer keeps it from sending a poll after the window is gone.
             refresh.Stop();
+            Protocol.SerialPort_InUitTest -= new Protocol.InUitTestEventHandler(Protocol_SerialPort_InUitTest);
         }
 
     }
