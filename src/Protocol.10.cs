@@ -374,7 +374,7 @@ namespace PCconfig_MD748
 
 		public void repaet()
 		{
-			if (LastZendRepaet == LastZend) {
+			if (LastZendRepaet != null && LastZendRepaet.SequenceEqual(LastZend)) {
 				repeatCounter += 1;
 			} else {
 				repeatCounter = 0;
@@ -384,7 +384,7 @@ namespace PCconfig_MD748
 
 			//sent data
 			WriteToDevice(LastZend.ToArray() );
-			LastZendRepaet = LastZend;
+			LastZendRepaet = LastZend.ToList();
 		}
 
 

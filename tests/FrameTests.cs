@@ -34,7 +34,7 @@ namespace PCconfig_MD748.Tests
         {
             Ui.Pump(ms);
             byte[] buffer = new byte[paneel.BytesToRead];
-            paneel.Read(buffer, 0, buffer.Length);
+            if (buffer.Length > 0) paneel.Read(buffer, 0, buffer.Length);
             return buffer;
         }
 
@@ -67,6 +67,17 @@ namespace PCconfig_MD748.Tests
             paneel.Write(frame, 0, frame.Length);
             Assert.True(Ui.Pump(() => naam != null));
             Assert.Equal("Hal 3 1.06", naam);
+
+            // The resends of one request do not use up those of the next.
+            for (int i = 0; i < 4; i++) protocol.repaet();
+            Lees(500);
+            protocol.ZendStilte();
+            verzoek = Lees();
+            frame[28] ^= 0x01;
+            paneel.Write(frame, 0, frame.Length);
+            Assert.Equal(verzoek, Lees(2500));
+            paneel.Write(frame, 0, frame.Length);
+            Assert.Equal(verzoek, Lees(2500));
         }
 
         [Fact]
