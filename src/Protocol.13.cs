@@ -1564,6 +1564,8 @@ namespace PCconfig_MD748
                 for (int i = 0; i < 8; i++)
                 {
                     calValue = ce.MD748.Zone[i].HonderdCalibratie - ce.MD748.Zone[i].NulCalibratie;
+                    if (calValue == 0)
+                        continue;
                     // UInt16 minus UInt16 is computed as int. A threshold below the zero
                     // calibration therefore gives a negative percentage instead of wrapping
                     // around.
