@@ -972,7 +972,7 @@ namespace PCconfig_MD748
                     Instellingen1Item[4].Text = "Limpar Instalação";
                     // The language submenu has only three entries, so in this case none of them is
                     // checked.
-                    taalMenuItems[0].Text = "Alemão";
+                    taalMenuItems[0].Text = "Holandês";
                     taalMenuItems[0].Checked = false;
                     taalMenuItems[1].Text = "Frances";
                     taalMenuItems[1].Checked = false;
