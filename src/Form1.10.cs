@@ -76,7 +76,7 @@ namespace PCconfig_MD748
                     else
                     {
                         RelaiskaartZones z = kaart.zoneRelaiskaart[i];
-                        sturing = new int[] { Uitgangen(z.FoutStuuringRelaisKaart), Uitgangen(z.Alarm1StuuringRelaisKaart), Uitgangen(z.Alarm2StuuringRelaisKaart), Uitgangen(z.Alarm3StuuringRelaisKaart), Uitgangen(z.Alarm4StuuringRelaisKaart) };
+                        sturing = new int[] { MakeCharRelaiskaartSturing(z.FoutStuuringRelaisKaart), MakeCharRelaiskaartSturing(z.Alarm1StuuringRelaisKaart), MakeCharRelaiskaartSturing(z.Alarm2StuuringRelaisKaart), MakeCharRelaiskaartSturing(z.Alarm3StuuringRelaisKaart), MakeCharRelaiskaartSturing(z.Alarm4StuuringRelaisKaart) };
                     }
                     tekst.AppendLine("  " + _Design.txtZone + " " + (i + 1));
                     for (int a = 0; a < 5; a++)
@@ -86,8 +86,8 @@ namespace PCconfig_MD748
                 int[] uitgangen = basis
                     ? new int[] { MakeCharSturing(centrale.AlgAlarmStuuring), MakeCharSturing(centrale.AlgFoutStuuring), MakeCharSturing(centrale.OnOfStuuring), MakeCharSturing(centrale.VoedingsFoutStuuring), MakeCharSturing(centrale.ResetSturing),
                                   MakeCharSturing(centrale.AfvallenBijStilte), MakeCharSturing(centrale.FailSafeInstelling), MakeCharSturing(centrale.LatchInstelling), MakeCharSturing(centrale.EnabeldVertraging) }
-                    : new int[] { Uitgangen(kaart.AlgAlarmStuuringRelaisKaart), Uitgangen(kaart.AlgFoutStuuringRelaisKaart), Uitgangen(kaart.OnOfStuuringRelaisKaart), Uitgangen(kaart.VoedingsFoutStuuringRelaisKaart), Uitgangen(kaart.ResetSturingRelaisKaart),
-                                  Uitgangen(kaart.AfvallenBijStilteRelaisKaart), Uitgangen(kaart.FailSafeInstellingRelaisKaart), Uitgangen(kaart.LatchInstellingRelaisKaart), Uitgangen(kaart.EnabeldVertragingRelaisKaart) };
+                    : new int[] { MakeCharRelaiskaartSturing(kaart.AlgAlarmStuuringRelaisKaart), MakeCharRelaiskaartSturing(kaart.AlgFoutStuuringRelaisKaart), MakeCharRelaiskaartSturing(kaart.OnOfStuuringRelaisKaart), MakeCharRelaiskaartSturing(kaart.VoedingsFoutStuuringRelaisKaart), MakeCharRelaiskaartSturing(kaart.ResetSturingRelaisKaart),
+                                  MakeCharRelaiskaartSturing(kaart.AfvallenBijStilteRelaisKaart), MakeCharRelaiskaartSturing(kaart.FailSafeInstellingRelaisKaart), MakeCharRelaiskaartSturing(kaart.LatchInstellingRelaisKaart), MakeCharRelaiskaartSturing(kaart.EnabeldVertragingRelaisKaart) };
                 int[] tijden = basis
                     ? new int[] { centrale.VertragingRelais1, centrale.VertragingRelais2, centrale.VertragingRelais3, centrale.VertragingRelais4, centrale.VertragingRelais5, centrale.VertragingRelais6, centrale.VertragingRelais7,
                                   centrale.VertragingOpenCollector1, centrale.VertragingOpenCollector2 }
@@ -182,9 +182,10 @@ namespace PCconfig_MD748
         }
 
         /// <summary>
-        /// Names the outputs set in bits as Uitgangen gives them, e.g. "Relais 1 3, Open
-        /// collectors 2", or "-" for none. The main board has Relais 1-7 and Open collectors 1-2, a
-        /// relay card Relais 1-16. With tijden each output carries its delay time: "Relais 2=5".
+        /// Names the outputs set in bits as MakeCharSturing and MakeCharRelaiskaartSturing give
+        /// them, e.g. "Relais 1 3, Open collectors 2", or "-" for none. The main board has Relais
+        /// 1-7 and Open collectors 1-2, a relay card Relais 1-16. With tijden each output carries
+        /// its delay time: "Relais 2=5".
         /// </summary>
         private string UitgangTekst(int bits, bool basis, int[] tijden)
         {

@@ -150,32 +150,16 @@ namespace PCconfig_MD748
 
             foreach (Relaiskaart kaart in centrale.RelaisKaart)
             {
-                andere = Uitgangen(kaart.AlgAlarmStuuringRelaisKaart) | Uitgangen(kaart.AlgFoutStuuringRelaisKaart) | Uitgangen(kaart.VoedingsFoutStuuringRelaisKaart) | Uitgangen(kaart.OnOfStuuringRelaisKaart);
+                andere = MakeCharRelaiskaartSturing(kaart.AlgAlarmStuuringRelaisKaart) | MakeCharRelaiskaartSturing(kaart.AlgFoutStuuringRelaisKaart) | MakeCharRelaiskaartSturing(kaart.VoedingsFoutStuuringRelaisKaart) | MakeCharRelaiskaartSturing(kaart.OnOfStuuringRelaisKaart);
                 foreach (RelaiskaartZones zone in kaart.zoneRelaiskaart)
                 {
                     if (zone == null) continue;
-                    andere |= Uitgangen(zone.FoutStuuringRelaisKaart) | Uitgangen(zone.Alarm1StuuringRelaisKaart) | Uitgangen(zone.Alarm2StuuringRelaisKaart) | Uitgangen(zone.Alarm3StuuringRelaisKaart) | Uitgangen(zone.Alarm4StuuringRelaisKaart);
+                    andere |= MakeCharRelaiskaartSturing(zone.FoutStuuringRelaisKaart) | MakeCharRelaiskaartSturing(zone.Alarm1StuuringRelaisKaart) | MakeCharRelaiskaartSturing(zone.Alarm2StuuringRelaisKaart) | MakeCharRelaiskaartSturing(zone.Alarm3StuuringRelaisKaart) | MakeCharRelaiskaartSturing(zone.Alarm4StuuringRelaisKaart);
                 }
-                if ((Uitgangen(kaart.ResetSturingRelaisKaart) & andere) != 0)
+                if ((MakeCharRelaiskaartSturing(kaart.ResetSturingRelaisKaart) & andere) != 0)
                     return true;
             }
             return false;
-        }
-
-        /// <summary>
-        /// The relays of a relay card's control as bits: Relais1-16 are bits 0-15, the way
-        /// MakeCharSturing gives a main-board control's outputs.
-        /// </summary>
-        private static int Uitgangen(RelaiskaartSturingen s)
-        {
-            bool[] uit = { s.Relais1, s.Relais2, s.Relais3, s.Relais4, s.Relais5, s.Relais6, s.Relais7, s.Relais8,
-                           s.Relais9, s.Relais10, s.Relais11, s.Relais12, s.Relais13, s.Relais14, s.Relais15, s.Relais16 };
-            int bits = 0;
-            for (int i = 0; i < uit.Length; i++)
-            {
-                if (uit[i]) bits |= 1 << i;
-            }
-            return bits;
         }
     }
 }
