@@ -1623,22 +1623,22 @@ namespace PCconfig_MD748
         }
 
         /// <summary>
-        /// Shows a status text and moves the progress bar as a simple activity indicator. The label
-        /// text is set directly on the calling thread. The bar change goes through Invoke on the
-        /// status strip, which blocks the caller until the UI thread has run it. GetCurrentParent
-        /// returns null until makeToolbars has placed the bar on a strip, so calling this earlier
-        /// throws NullReferenceException.
+        /// Shows a status text and moves the progress bar as a simple activity indicator. From
+        /// another thread both go through Invoke on the status strip, which blocks the caller until
+        /// the UI thread has run it. GetCurrentParent returns null until makeToolbars has placed the
+        /// bar on a strip, so calling this earlier throws NullReferenceException.
         /// </summary>
         public void ChagneProcessBarValues(string processtekst)
         {
-            processText.Text = processtekst;
-
-            if (processBar.GetCurrentParent().InvokeRequired)
+            if (!processBar.GetCurrentParent().InvokeRequired)
+                processText.Text = processtekst;
+            else
             {
                 processBar.GetCurrentParent().Invoke(
                 new MethodInvoker(
                 delegate()
                 {
+                    processText.Text = processtekst;
                     // A single space is the idle marker, the same value makeToolbars puts in the
                     // label, and resets the bar to 0. Any other text flips the bar between 0 and
                     // 100 on each call: starting from 0, the texts "A", "B", " " leave it at 100,
