@@ -374,7 +374,7 @@ namespace PCconfig_MD748
 
 		public void repaet()
 		{
-			if (LastZendRepaet != null && LastZendRepaet.SequenceEqual(LastZend)) {
+			if (LastZendRepaet.SequenceEqual(LastZend)) {
 				repeatCounter += 1;
 			} else {
 				repeatCounter = 0;
