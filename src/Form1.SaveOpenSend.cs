@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using PCconfig_MD748;
 using System.IO;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Data.OleDb;
 
@@ -248,7 +251,7 @@ namespace PCconfig_MD748
                     System.IO.FileStream file = new System.IO.FileStream(CurrentFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     try
                     {
-                        BinaryFormatter binaryWrite = new BinaryFormatter();
+                        BinaryFormatter binaryWrite = new BinaryFormatter { Binder = new ConfiguratieBinder() };
                         Protocol newCentrale = new Protocol();
                         newCentrale.MD748 = (Centrale)binaryWrite.Deserialize(file);                        
                         file.Close();
@@ -278,7 +281,7 @@ namespace PCconfig_MD748
                 System.IO.FileStream file = new System.IO.FileStream(openFileDialog.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 try
                 {
-                    BinaryFormatter binaryWrite = new BinaryFormatter();
+                    BinaryFormatter binaryWrite = new BinaryFormatter { Binder = new ConfiguratieBinder() };
                     _Protocol.MD748 = (Centrale)binaryWrite.Deserialize(file);
                     CurrentFile = openFileDialog.FileName;
                     file.Close();
@@ -346,7 +349,7 @@ namespace PCconfig_MD748
         bool CompareVorigeVersie(String path, String versie)
         {
             System.IO.FileStream file = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            BinaryFormatter binaryWrite = new BinaryFormatter();
+            BinaryFormatter binaryWrite = new BinaryFormatter { Binder = new ConfiguratieBinder() };
             Protocol oldCentrale = new Protocol();
             bool gelijk = true;
             try
@@ -406,7 +409,7 @@ namespace PCconfig_MD748
             System.IO.FileStream file = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             try
             {
-                BinaryFormatter binaryWrite = new BinaryFormatter();
+                BinaryFormatter binaryWrite = new BinaryFormatter { Binder = new ConfiguratieBinder() };
                 switch (checkVersie)
                 {
                     case "1.00":
@@ -469,6 +472,31 @@ namespace PCconfig_MD748
                         break;
                 }
                 CheckVorigeVersies(path,testVersie);               
+            }
+        }
+
+        /// <summary>
+        /// A configuration file may build only the configuration's own classes, their values and
+        /// the arrays and lists of them: a file from elsewhere can make no other type.
+        /// </summary>
+        class ConfiguratieBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                // Assemblies by simple name, as the formatter itself binds them.
+                Type type = Type.GetType(typeName + ", " + assemblyName, naam => Assembly.Load(naam.Name), null);
+                if (type == null || !Toegestaan(type))
+                    throw new SerializationException(typeName);
+                return type;
+            }
+
+            static bool Toegestaan(Type type)
+            {
+                if (type.IsArray)
+                    return Toegestaan(type.GetElementType());
+                if (type.IsGenericType)
+                    return type.GetGenericTypeDefinition() == typeof(List<>) && Toegestaan(type.GetGenericArguments()[0]);
+                return type.Assembly == typeof(Centrale).Assembly || type.IsPrimitive || type == typeof(String);
             }
         }
     }

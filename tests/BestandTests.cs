@@ -141,6 +141,27 @@ namespace PCconfig_MD748.Tests
                 Ui.Klik(form, "_Design_Click_Openconfiguration");
                 Assert.Equal("Bestand is beschadigd.", ui.Berichten.Last());
                 Assert.Matches("Zone naam :\\s+Oud 8\n", Pagina(form));
+
+                // A file that holds another type is damaged too, and none of that type is built.
+                File.WriteAllBytes(pad, Bytes(new Vreemd()));
+                int berichten = ui.Berichten.Count;
+                ui.Antwoorden.Enqueue(DialogResult.No);
+                ui.Bestanden.Enqueue(pad);
+                Ui.Klik(form, "_Design_Click_Openconfiguration");
+                Assert.Contains("Bestand is beschadigd.", ui.Berichten.Skip(berichten));
+                Assert.False(Vreemd.Gelezen);
+            }
+        }
+
+        [Serializable]
+        public class Vreemd
+        {
+            public static bool Gelezen;
+
+            [System.Runtime.Serialization.OnDeserialized]
+            void NaLezen(System.Runtime.Serialization.StreamingContext context)
+            {
+                Gelezen = true;
             }
         }
 
