@@ -558,7 +558,8 @@ class Panel
         foreach (int n in keys) sb.Append("dossier " + n + " " + Hex(dossier[n]) + "\n");
         foreach (byte[] r in log) sb.Append("log " + Hex(r) + "\n");
         File.WriteAllText(statePath + ".tmp", sb.ToString());
-        if (File.Exists(statePath)) File.Delete(statePath);
-        File.Move(statePath + ".tmp", statePath);
+        // Replace renames over the old file, so a reader never finds the file missing.
+        if (File.Exists(statePath)) File.Replace(statePath + ".tmp", statePath, null);
+        else File.Move(statePath + ".tmp", statePath);
     }
 }
