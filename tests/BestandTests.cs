@@ -23,6 +23,15 @@ namespace PCconfig_MD748.Tests
             return Ui.Get<RichTextBox>(form, "richTextBox1").Text;
         }
 
+        /// <summary>
+        /// The last message box shown but the poll's: with no panel here, each poll tick may show
+        /// "Zenden mislukt." while a job's box is open.
+        /// </summary>
+        static string Laatste(Ui ui)
+        {
+            return ui.Berichten.Last(b => b != "Zenden mislukt.");
+        }
+
         /// <summary>A file of this name in the tests' personal folder, removed first.</summary>
         static string NieuwPad(string naam)
         {
@@ -57,7 +66,7 @@ namespace PCconfig_MD748.Tests
                 // Cancel keeps the configuration; Yes puts the template in its place.
                 ui.Antwoorden.Enqueue(DialogResult.Cancel);
                 Ui.Klik(form, "_Design_Click_Nieuw1");
-                Assert.Equal("Wilt u de oude configuratie overschrijven?", ui.Berichten.Last());
+                Assert.Equal("Wilt u de oude configuratie overschrijven?", Laatste(ui));
                 Assert.Equal(pagina, Pagina(form));
                 Ui.Klik(form, "_Design_Click_Nieuw1");
                 Assert.Matches("-  Alarm4 :\\s+40 LFL\n", Pagina(form));
@@ -92,7 +101,7 @@ namespace PCconfig_MD748.Tests
                 ui.Antwoorden.Enqueue(DialogResult.No);
                 ui.Bestanden.Enqueue(pad);
                 Ui.Klik(form, "_Design_Click_Openconfiguration");
-                Assert.Equal("Wilt u het de huidige configuratie opslaan?", ui.Berichten.Last());
+                Assert.Equal("Wilt u het de huidige configuratie opslaan?", Laatste(ui));
                 Assert.Equal(bewaard, Bytes(protocol.MD748));
                 Assert.Matches("Zone naam :\\s+Keuken\n", Pagina(form));
 
@@ -115,7 +124,7 @@ namespace PCconfig_MD748.Tests
                 Directory.CreateDirectory(pad);
                 Ui.Klik(form, "_Design_Click_SaveConfiguration");
                 Directory.Delete(pad);
-                Assert.Contains(pad, ui.Berichten.Last());
+                Assert.Contains(pad, Laatste(ui));
             }
         }
 
@@ -139,16 +148,15 @@ namespace PCconfig_MD748.Tests
                 ui.Antwoorden.Enqueue(DialogResult.No);
                 ui.Bestanden.Enqueue(pad);
                 Ui.Klik(form, "_Design_Click_Openconfiguration");
-                Assert.Equal("Bestand is beschadigd.", ui.Berichten.Last());
+                Assert.Equal("Bestand is beschadigd.", Laatste(ui));
                 Assert.Matches("Zone naam :\\s+Oud 8\n", Pagina(form));
 
                 // A file that holds another type is damaged too, and none of that type is built.
                 File.WriteAllBytes(pad, Bytes(new Vreemd()));
-                int berichten = ui.Berichten.Count;
                 ui.Antwoorden.Enqueue(DialogResult.No);
                 ui.Bestanden.Enqueue(pad);
                 Ui.Klik(form, "_Design_Click_Openconfiguration");
-                Assert.Contains("Bestand is beschadigd.", ui.Berichten.Skip(berichten));
+                Assert.Equal("Bestand is beschadigd.", Laatste(ui));
                 Assert.False(Vreemd.Gelezen);
             }
         }
